@@ -42,6 +42,7 @@ namespace UnityEngine
 			EventSystem.current.currentSelectedGameObject = null;
 			Advertisements.Advertisement.isSupported = true;
 			Advertisements.Advertisement.shown = 0;
+			Purchasing.Store.PayForTests(false);
 		}
 
 		/// <summary>Registers what a scene holds: the builder runs when the scene loads, and the objects it
