@@ -18,6 +18,7 @@ public class TheLevelManager : MonoBehaviour {
 	public static float customerWaitTime;
 	public static int targetGoal;			// coins, likes or dishes to reach
 	public static int subGoalAllowance;		// trashed, lost or burned items allowed
+	public static int lastLevel;			// this restaurant's last level
 
 	// The rate pop-up shows once this many kitchens have been started.
 	const int rateAfterPlays = 5;
@@ -99,14 +100,14 @@ public class TheLevelManager : MonoBehaviour {
 	// One rule for every level: more customers, less patience and a goal that turns in coins, likes
 	// and dishes as the level grows. Every customer served, with one dish at least, meets the goal.
 	void SetLevel (int level) {
-		int levels = SceneManager.GetActiveScene ().name == "Level" ? 30 : 60;
+		lastLevel = SceneManager.GetActiveScene ().name == "Level" ? 30 : 60;
 
 		currentLevel = level;
 		_mainGoals_ID = 1 + (level - 1) % 3;
 		_subGoals_ID = (level - 1) % 4;
 		_levelCondition_ID = level % 5 == 0 ? 2 : 1;
-		_targetCustomers = 4 + level * 12 / levels;
-		customerWaitTime = 60 - level * 25 / levels;
+		_targetCustomers = 4 + level * 12 / lastLevel;
+		customerWaitTime = 60 - level * 25 / lastLevel;
 		subGoalAllowance = 3;
 
 		// Above level 10 customers order several dishes, and TheCustomerController keeps enough of

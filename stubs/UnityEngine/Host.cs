@@ -39,6 +39,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
 			Input.Clear();
+			Random.InitState(1);
 			EventSystem.current.currentSelectedGameObject = null;
 			Advertisements.Advertisement.isSupported = true;
 			Advertisements.Advertisement.shown = 0;
@@ -80,10 +81,12 @@ namespace UnityEngine
 		/// <summary>Sets the UI button being pressed, before its handler is called.</summary>
 		public static void Select(GameObject button) { EventSystem.current.currentSelectedGameObject = button; }
 
-		/// <summary>Calls a method by name, public or not, as an animation event or a UI button does.</summary>
-		public static object Send(Object target, string method, params object[] args)
+		/// <summary>Calls a method by name, public or not, as an animation event or a UI button does; a
+		/// method that returns IEnumerator runs as the target's coroutine.</summary>
+		public static void Send(MonoBehaviour target, string method, params object[] args)
 		{
-			return Find(target.GetType(), method).Invoke(target, args);
+			object result = Find(target.GetType(), method).Invoke(target, args);
+			if (result is IEnumerator routine) target.StartCoroutine(routine);
 		}
 
 		/// <summary>Runs frames of the given length until the given seconds of unscaled time have passed.</summary>

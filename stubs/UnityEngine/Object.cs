@@ -137,6 +137,20 @@ namespace UnityEngine
 			if (enter) Host.Enter(this);
 		}
 
+		/// <summary>As Unity's serializer does, empty lists, arrays and strings stand where a script's
+		/// serialized fields hold nothing.</summary>
+		static void Serialized(Component c)
+		{
+			for (Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if ((!f.IsPublic && !f.IsDefined(typeof(SerializeField))) || f.GetValue(c) != null) continue;
+					if (f.FieldType == typeof(string)) f.SetValue(c, "");
+					else if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+					else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(f.FieldType));
+				}
+		}
+
 		internal void Attach(Component c)
 		{
 			c.gameObject = this;
@@ -146,6 +160,7 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component, new()
 		{
 			T c = new T();
+			if (c is MonoBehaviour) Serialized(c);
 			Attach(c);
 			Host.Awaken(this);
 			return c;
