@@ -40,6 +40,9 @@ public class UpgradeTests {
 		Scene.Wire (fryer);
 		fryer.lockPanel.SetActive (false);
 		fryer.fullPanel.SetActive (false);
+		foreach (GameObject panel in new[] { fryer.lockPanel, fryer.fullPanel, manager.confirmPanel }) {
+			panel.AddComponent<GUIPanelsAnim> ();
+		}
 		Scene.Make ("Need", fryer.needCoin).AddComponent<Text> ();
 		fryer.productName = "Fryer";
 		fryer.productPrice = 200;
@@ -62,6 +65,12 @@ public class UpgradeTests {
 		Host.Frame ();
 	}
 
+	// The panel's closing clip ends: its event, a frame after the panel showed.
+	static void ClipEnds (GameObject panel, string clipEvent) {
+		Host.Frame ();
+		Host.Send (panel.GetComponent<GUIPanelsAnim> (), clipEvent);
+	}
+
 	[Fact]
 	public void ItemIsLockedUntilTheMapProgressReachesItsLevel () {
 		PlayerPrefs.SetInt ("UnlockLevel", 1);
@@ -73,7 +82,7 @@ public class UpgradeTests {
 		Assert.Equal ("Complete Level 2 to unlock the Hidden Item", fryer.lockCaption.text);
 		fryer.LockPanel_OK ();
 		Assert.Equal ("UpgradeLockPanel_OUT", fryer.lockPanel.GetComponent<Animator> ().current);
-		fryer.LockPanel_Event ();
+		ClipEnds (fryer.lockPanel, "UpgradeLockPanel_OUT");
 		Assert.False (fryer.lockPanel.activeSelf);
 
 		PlayerPrefs.SetInt ("UnlockDonutLevel", 2);
@@ -112,7 +121,7 @@ public class UpgradeTests {
 		Assert.True (fryer.fullPanel.activeSelf);
 		Assert.Equal ("9", fryer.f_CoinTxt.text);
 		fryer.FullPanel_Cancel ();
-		fryer.FullPanel_Event ();
+		ClipEnds (fryer.fullPanel, "UpgradeFullPanel_OUT");
 		Assert.False (fryer.fullPanel.activeSelf);
 	}
 
@@ -126,7 +135,7 @@ public class UpgradeTests {
 		Assert.False (fryer.upgradeButton.activeSelf);
 		Assert.Equal ("Need 150 More Coins", fryer.needCoin.transform.GetChild (0).GetComponent<Text> ().text);
 		fryer.Confirm_NO ();
-		fryer.ConfrimPanel_Event ();
+		ClipEnds (manager.confirmPanel, "UpgradeConfirmPanel_OUT");
 		Assert.False (manager.confirmPanel.activeSelf);
 	}
 
