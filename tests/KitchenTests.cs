@@ -7,11 +7,6 @@ public class KitchenTests {
 	readonly BurgerKitchen kitchen;
 
 	public KitchenTests () {
-		Host.Reset ();
-		TheBoostActivator.isRapidActive = false;
-		TheBoostActivator.isStereoActive = false;
-		TheBoostActivator.isRockLightActive = false;
-		PlayerPrefs.SetString ("GameTutorial", "Done");
 		kitchen = new BurgerKitchen ();
 	}
 
