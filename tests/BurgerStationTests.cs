@@ -20,25 +20,25 @@ public class BurgerStationTests {
 		kitchen.Open (4, customers: 1, target: 100);
 		TheCustomerController customer = kitchen.Seated ();
 
-		BurgerKitchen.Tap (BurgerKitchen.LongBunAt);
+		Kitchen.Tap (BurgerKitchen.LongBunAt);
 		ThePlateController plate = kitchen.hotDogPlates[0].GetComponent<ThePlateController> ();
 		Assert.True (plate.isBunFull);
-		BurgerKitchen.Tap (BurgerKitchen.SausageAt);
+		Kitchen.Tap (BurgerKitchen.SausageAt);
 		TheStoveController stove = kitchen.sausageStoves[0].GetComponent<TheStoveController> ();
 		Assert.True (stove.isStoveFull);
 		Host.Run (PlayerPrefs.GetFloat ("HotDogTime") - 0.6f);
 		Assert.False (stove.isProcessed);
 		Host.Run (0.5f);
 		Assert.True (stove.isProcessed);
-		BurgerKitchen.Tap (BurgerKitchen.SausageStoveAt);
+		Kitchen.Tap (BurgerKitchen.SausageStoveAt);
 		Assert.True (plate.isKekabFull);
 
-		BurgerKitchen.Tap (BurgerKitchen.KetchupAt);
+		Kitchen.Tap (BurgerKitchen.KetchupAt);
 		Assert.True (plate.isTopping_A_Full);
 		Assert.Equal (6, plate.transform.GetChild (0).GetComponent<TheProductController> ().productID);
 		Assert.Equal (11, plate.productValue);
 
-		BurgerKitchen.Tap (BurgerKitchen.HotDogPlateAt);
+		Kitchen.Tap (BurgerKitchen.HotDogPlateAt);
 		Host.Run (0.2f);
 		Assert.True (customer.isCustomerGetProduct);
 		Assert.Equal ("11", kitchen.ui.coinsText.text);
@@ -54,7 +54,7 @@ public class BurgerStationTests {
 		kitchen.MakeBurger ();
 		ThePlateController plate = kitchen.plates[0].GetComponent<ThePlateController> ();
 		foreach (string topping in toppings) {
-			BurgerKitchen.Tap (topping == "Tomato" ? BurgerKitchen.TomatoAt : BurgerKitchen.CheeseAt);
+			Kitchen.Tap (topping == "Tomato" ? BurgerKitchen.TomatoAt : BurgerKitchen.CheeseAt);
 		}
 		Assert.Equal (id, plate.transform.GetChild (0).GetComponent<TheProductController> ().productID);
 		Assert.Equal (value, plate.productValue);
@@ -63,8 +63,8 @@ public class BurgerStationTests {
 	[Fact]
 	public void ToppingNeedsThePatty () {
 		kitchen.Open (23, customers: 1);
-		BurgerKitchen.Tap (BurgerKitchen.BunAt);
-		BurgerKitchen.Tap (BurgerKitchen.TomatoAt);
+		Kitchen.Tap (BurgerKitchen.BunAt);
+		Kitchen.Tap (BurgerKitchen.TomatoAt);
 		ThePlateController plate = kitchen.plates[0].GetComponent<ThePlateController> ();
 		Assert.False (plate.isTopping_A_Full);
 		Assert.Equal (0, plate.transform.GetChild (0).GetComponent<TheProductController> ().productID);
@@ -80,7 +80,7 @@ public class BurgerStationTests {
 		Assert.True (glass.coffeeReady);
 		Assert.False (kitchen.glasses[1].activeSelf);
 
-		BurgerKitchen.Tap (BurgerKitchen.ColaAt);
+		Kitchen.Tap (BurgerKitchen.ColaAt);
 		Assert.False (glass.coffeeReady);
 		Host.Run (0.5f);
 		Assert.True (customer.isCustomerGetProduct);
@@ -134,21 +134,21 @@ public class BurgerStationTests {
 		Assert.True (kitchen.game.tutHighlighting[0].activeSelf);
 
 		// The patty is held back until the bun is on its plate.
-		BurgerKitchen.Tap (BurgerKitchen.KebabAt);
+		Kitchen.Tap (BurgerKitchen.KebabAt);
 		Assert.False (kitchen.stoves[0].GetComponent<TheStoveController> ().isStoveFull);
-		BurgerKitchen.Tap (BurgerKitchen.BunAt);
+		Kitchen.Tap (BurgerKitchen.BunAt);
 		Assert.Equal (1f, Time.timeScale);
 		Host.Run (1f);
 		Assert.Equal (3, PlayerPrefs.GetInt ("TutClick"));
 		Assert.Equal (0f, Time.timeScale);
 
-		BurgerKitchen.Tap (BurgerKitchen.KebabAt);
+		Kitchen.Tap (BurgerKitchen.KebabAt);
 		Assert.True (kitchen.stoves[0].GetComponent<TheStoveController> ().isStoveFull);
 		Host.Run (7.2f);
 		Assert.Equal (4, PlayerPrefs.GetInt ("TutClick"));
 		Assert.Equal (0f, Time.timeScale);
 
-		BurgerKitchen.Tap (BurgerKitchen.StoveAt);
+		Kitchen.Tap (BurgerKitchen.StoveAt);
 		Assert.Equal (5, PlayerPrefs.GetInt ("TutClick"));
 		Assert.Equal (1f, Time.timeScale);
 		kitchen.Seated ();
@@ -160,7 +160,7 @@ public class BurgerStationTests {
 
 		// The second customer ordered the cola.
 		Host.Run (4f);
-		BurgerKitchen.Tap (BurgerKitchen.ColaAt);
+		Kitchen.Tap (BurgerKitchen.ColaAt);
 		Host.Run (11f);
 		Assert.Equal ("Done", PlayerPrefs.GetString ("GameTutorial"));
 		Assert.Equal (7, PlayerPrefs.GetInt ("TutClick"));
@@ -171,11 +171,11 @@ public class BurgerStationTests {
 	[Fact]
 	public void BurnHintShowsOnceAndTheBinOrGameTutOffHidesIt () {
 		kitchen.Open (2, customers: 1, waitTime: 99);
-		BurgerKitchen.Tap (BurgerKitchen.KebabAt);
+		Kitchen.Tap (BurgerKitchen.KebabAt);
 		Host.Run (12.2f);
 		Assert.True (kitchen.game.tutPanel.activeSelf);
 		Assert.Equal (1, PlayerPrefs.GetInt ("TutClick"));
-		BurgerKitchen.Tap (BurgerKitchen.StoveAt);
+		Kitchen.Tap (BurgerKitchen.StoveAt);
 		Assert.False (kitchen.game.tutPanel.activeSelf);
 		Assert.Equal ("Done", PlayerPrefs.GetString ("GameTutorial2"));
 		Assert.Equal (7, PlayerPrefs.GetInt ("TutClick"));

@@ -59,12 +59,12 @@ public class KitchenTests {
 		kitchen.Open (2, customers: 1, target: 100);
 		TheCustomerController customer = kitchen.Seated ();
 
-		BurgerKitchen.Tap (BurgerKitchen.BunAt);
+		Kitchen.Tap (BurgerKitchen.BunAt);
 		ThePlateController plate = kitchen.plates[0].GetComponent<ThePlateController> ();
 		Assert.True (plate.isBunFull);
 		Assert.Equal ("Ingredient_Bun", plate.transform.GetChild (0).name);
 
-		BurgerKitchen.Tap (BurgerKitchen.KebabAt);
+		Kitchen.Tap (BurgerKitchen.KebabAt);
 		TheStoveController stove = kitchen.stoves[0].GetComponent<TheStoveController> ();
 		Assert.True (stove.isStoveFull);
 		Host.Run (6.2f);
@@ -72,7 +72,7 @@ public class KitchenTests {
 		Host.Run (0.7f);
 		Assert.True (stove.isProcessed);
 
-		BurgerKitchen.Tap (BurgerKitchen.StoveAt);
+		Kitchen.Tap (BurgerKitchen.StoveAt);
 		Assert.True (plate.isKekabFull);
 		Assert.Equal (0, stove.transform.childCount);
 		Assert.Equal (8, plate.productValue);
@@ -127,10 +127,10 @@ public class KitchenTests {
 	public void TrashedPlatePastTheAllowanceLosesTheLevel () {
 		kitchen.Open (2, subGoal: 1, customers: 1);
 		TheLevelManager.subGoalAllowance = 0;
-		BurgerKitchen.Tap (BurgerKitchen.BunAt);
+		Kitchen.Tap (BurgerKitchen.BunAt);
 		Host.Tap (BurgerKitchen.PlateAt);
 		Host.Frame ();
-		BurgerKitchen.Tap (BurgerKitchen.PlateAt);
+		Kitchen.Tap (BurgerKitchen.PlateAt);
 		Host.Run (1f);
 		Assert.Equal (0, kitchen.plates[0].transform.childCount);
 		Assert.False (kitchen.plates[0].GetComponent<ThePlateController> ().isBunFull);
@@ -141,7 +141,7 @@ public class KitchenTests {
 	public void BurntPattyPastTheAllowanceLosesTheLevelAndATapBinsIt () {
 		kitchen.Open (2, subGoal: 3, customers: 1, waitTime: 99);
 		TheLevelManager.subGoalAllowance = 0;
-		BurgerKitchen.Tap (BurgerKitchen.KebabAt);
+		Kitchen.Tap (BurgerKitchen.KebabAt);
 		Host.Run (11.2f);
 		Assert.False (kitchen.ui.lostPanel.activeSelf);
 		Host.Run (1f);
@@ -149,7 +149,7 @@ public class KitchenTests {
 		Assert.True (stove.isOverburned);
 		Assert.True (kitchen.ui.lostPanel.activeSelf);
 
-		BurgerKitchen.Tap (BurgerKitchen.StoveAt);
+		Kitchen.Tap (BurgerKitchen.StoveAt);
 		Host.Run (1f);
 		Assert.Equal (0, stove.transform.childCount);
 		Assert.False (stove.isStoveFull);
@@ -224,7 +224,7 @@ public class KitchenTests {
 		Assert.Equal (1f, Time.timeScale);
 		Host.Run (1f);
 		Assert.Single (kitchen.game.currentCustomers);
-		BurgerKitchen.Tap (BurgerKitchen.BunAt);
+		Kitchen.Tap (BurgerKitchen.BunAt);
 		Assert.Equal (1, kitchen.plates[0].transform.childCount);
 	}
 
