@@ -71,6 +71,9 @@ public class JuicerMachineController : MonoBehaviour
         // swapped here.
         CheckMachineUpgrade();
 
+        // The glass upgrade writes the shake time in TheGameController's Awake.
+        shakeTimer = PlayerPrefs.GetFloat("ShakeTime", juicerTimer);
+
     }
 	
 	void Update ()
@@ -233,8 +236,7 @@ public class JuicerMachineController : MonoBehaviour
         //Initial Sound
         if (shakeTimer == 7f)
         {
-            // shakeTimer is only ever 7 in this code, so the 7 second clip plays; the 5 and 3
-            // second branches need another shakeTimer value.
+            // The clip matches the shake time of the glass level: 7, 5 or 3 seconds.
             gameSoundController.GetComponent<GameSoundController>().Jucier7secSound();
         }
         else if (shakeTimer == 5f)
@@ -374,12 +376,9 @@ public class JuicerMachineController : MonoBehaviour
             {
                 //Stop And Break
                 currentGlass = allJuiceGlass[i];
-                // The ID and value are set here, before FruitShake checks the glass, so they do
-                // not wait for that check.
+                // The ID is set here, before FruitShake checks the glass, so it does not wait for
+                // that check; FruitShake adds the fruit's price.
                 currentGlass.transform.GetChild(0).GetComponent<TheProductController>().productID = 16;
-                // With FruitShake adding the value again, the fruit price is counted twice for
-                // this glass.
-                currentGlass.GetComponent<ShakeController>().ProductValue(_coinValue);
                 break;
             }
         }
@@ -397,9 +396,8 @@ public class JuicerMachineController : MonoBehaviour
             {
                 //Stop And Break
                 currentGlass = allJuiceGlass[i];
-                // Same as fruit: ID and value are set here and added again in WaferShake.
+                // Same as fruit: the ID is set here and WaferShake adds the wafer's price.
                 currentGlass.transform.GetChild(0).GetComponent<TheProductController>().productID = 17;
-                currentGlass.GetComponent<ShakeController>().ProductValue(_coinValue);
                 break;
             }
         }

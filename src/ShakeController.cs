@@ -206,7 +206,7 @@ public class ShakeController : MonoBehaviour
     //Value From Accumulation Of Each Ingredient (Ice,Fruit/Jelly/Extracacao,Wafer)
     public void ProductValue(int value)
     {
-        // Example: base 10, fruit 5 and wafer 3 give 18, more when the juicer adds a part twice.
+        // Example: base 10, fruit 5 and wafer 3 give 18.
         productValue = productValue + value; 
     }
 

@@ -2258,10 +2258,8 @@ public class TheCustomerController : MonoBehaviour
 
                 customerProdId = productImage.GetComponent<TheProductController>().productID;
 
-                // randomIndex is only set by the random branches. Forced tutorial orders leave it
-                // at 0 and get the small scale. Slots 5 and above are the shake slots, so shakes
-                // get the larger scale.
-                if (randomIndex >= 5)
+                // Slots 5 and above are the shake slots, so shakes get the larger scale.
+                if (customerOrders[i] >= 5)
                 {
                     productImage.transform.localScale = new Vector3(0.341275f, 0.341275160f, 1);
                 }
