@@ -1588,35 +1588,34 @@ public class TheCustomerController : MonoBehaviour
 
         if (PlayerPrefs.GetInt("04_PSausage_Level") == 1 && (PlayerPrefs.GetInt("07_Veges_Level", 0) == 0 || PlayerPrefs.GetInt("07_Veges_Level") == 1))
         {
-            // At sausage level 1, slots 10 to 16 take entries from chickenPizzaProducts, not from
-            // the sausage array used at levels 2 and 3.
-            availableProducts[10] = chickenPizzaProducts[3];
-            availableProducts[11] = chickenPizzaProducts[6];
-            availableProducts[12] = chickenPizzaProducts[9];
-            availableProducts[13] = chickenPizzaProducts[12];
-            availableProducts[14] = chickenPizzaProducts[15];
-            availableProducts[15] = chickenPizzaProducts[18];
-            availableProducts[16] = chickenPizzaProducts[21];
+            // Sausage variants go to slots 10 to 16, with the same offsets as the chicken ones.
+            availableProducts[10] = sausagePizzaProducts[3];
+            availableProducts[11] = sausagePizzaProducts[6];
+            availableProducts[12] = sausagePizzaProducts[9];
+            availableProducts[13] = sausagePizzaProducts[12];
+            availableProducts[14] = sausagePizzaProducts[15];
+            availableProducts[15] = sausagePizzaProducts[18];
+            availableProducts[16] = sausagePizzaProducts[21];
         }
         else if (PlayerPrefs.GetInt("04_PSausage_Level") == 1 && PlayerPrefs.GetInt("07_Veges_Level") == 2)
         {
-            availableProducts[10] = chickenPizzaProducts[4];
-            availableProducts[11] = chickenPizzaProducts[7];
-            availableProducts[12] = chickenPizzaProducts[10];
-            availableProducts[13] = chickenPizzaProducts[13];
-            availableProducts[14] = chickenPizzaProducts[16];
-            availableProducts[15] = chickenPizzaProducts[19];
-            availableProducts[16] = chickenPizzaProducts[22];
+            availableProducts[10] = sausagePizzaProducts[4];
+            availableProducts[11] = sausagePizzaProducts[7];
+            availableProducts[12] = sausagePizzaProducts[10];
+            availableProducts[13] = sausagePizzaProducts[13];
+            availableProducts[14] = sausagePizzaProducts[16];
+            availableProducts[15] = sausagePizzaProducts[19];
+            availableProducts[16] = sausagePizzaProducts[22];
         }
         else if (PlayerPrefs.GetInt("04_PSausage_Level") == 1 && PlayerPrefs.GetInt("07_Veges_Level") == 3)
         {
-            availableProducts[10] = chickenPizzaProducts[5];
-            availableProducts[11] = chickenPizzaProducts[8];
-            availableProducts[12] = chickenPizzaProducts[11];
-            availableProducts[13] = chickenPizzaProducts[14];
-            availableProducts[14] = chickenPizzaProducts[17];
-            availableProducts[15] = chickenPizzaProducts[20];
-            availableProducts[16] = chickenPizzaProducts[23];
+            availableProducts[10] = sausagePizzaProducts[5];
+            availableProducts[11] = sausagePizzaProducts[8];
+            availableProducts[12] = sausagePizzaProducts[11];
+            availableProducts[13] = sausagePizzaProducts[14];
+            availableProducts[14] = sausagePizzaProducts[17];
+            availableProducts[15] = sausagePizzaProducts[20];
+            availableProducts[16] = sausagePizzaProducts[23];
         }
         else if (PlayerPrefs.GetInt("04_PSausage_Level") == 2 && (PlayerPrefs.GetInt("07_Veges_Level", 0) == 0 || PlayerPrefs.GetInt("07_Veges_Level") == 1))
         {

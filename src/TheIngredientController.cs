@@ -1686,7 +1686,7 @@ public class TheIngredientController : MonoBehaviour {
 				StartCoroutine(gameController.GetComponent<TheGameController>().animateIngredientColor(gameObject));
 				gameSoundController.GetComponent<GameSoundController>().ExtraToppingSound();
 				pizzaPan.GetComponent<ThePanController>().DisableTrash = false;
-				pizzaPan.transform.GetChild(0).GetComponent<TheProductController>().productID = 50;
+				pizzaPan.transform.GetChild(0).GetComponent<TheProductController>().productID = 51;
 				Sprite mushroomPicVegeSausageSprite = null;
 				if(PlayerPrefs.GetInt("04_PSausage_Level",1) == 1 || PlayerPrefs.GetInt("04_PSausage_Level")==0){
 					mushroomPicVegeSausageSprite = productFromThisIngredientE.GetComponent<TheProductController>().donutProductStages[0];

@@ -70,13 +70,7 @@ public class TheSoftDrinkController : MonoBehaviour
 			{
 				if (drinkReady == false && dispensering == false)
 				{
-					drinkReady = true;
-					dispensering = true;
-					_coinValue = PlayerPrefs.GetInt (readyProduct.name + "(Clone)_Coin");
-
 					// During the pizza tutorial, the tap only starts filling at tutorial step 2.
-					// Otherwise the flags are already set, which leaves this dispenser stuck as
-					// busy.
 					if (PlayerPrefs.GetString ("PizzaGameTutorial") != "Done")
 					{
 						if (PlayerPrefs.GetInt ("P_TutClick") != 2)
@@ -84,6 +78,9 @@ public class TheSoftDrinkController : MonoBehaviour
 							return;
 						}
 					} 
+					drinkReady = true;
+					dispensering = true;
+					_coinValue = PlayerPrefs.GetInt (readyProduct.name + "(Clone)_Coin");
 					StartCoroutine (SoftDrinkDispensering ());
 				}
 			}
