@@ -104,8 +104,7 @@ namespace UnityEngine
 
 	public class Animation : Behaviour
 	{
-		public bool played;
-		public void Play() { played = true; }
+		public void Play() { }
 	}
 
 	/// <summary>Plays nothing: it only keeps whether it is playing and the last one-shot clip.</summary>
@@ -141,8 +140,7 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; }
+		public void Play() { }
 	}
 
 	/// <summary>Looks along +z: a screen point is the world point with the same x and y.</summary>
