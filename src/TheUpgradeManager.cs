@@ -148,7 +148,7 @@ public class TheUpgradeManager : MonoBehaviour {
 				PlayerPrefs.SetFloat ("TotalCoins", PlayerPrefs.GetFloat ("TotalCoins") - (productController.GetComponent<TheProductUpgrader> ().productPrice + productController.GetComponent<TheProductUpgrader> ().productPrice / 2));
 
 			} else if (SceneManager.GetActiveScene ().name == "DonutUpgrade") {
-				PlayerPrefs.SetFloat ("TotalCoins", PlayerPrefs.GetFloat ("TotalCoins") - (productController.GetComponent<TheProductUpgrader> ().productPrice * 2.5f));
+				PlayerPrefs.SetFloat ("TotalCoins", PlayerPrefs.GetFloat ("TotalCoins") - (int)(productController.GetComponent<TheProductUpgrader> ().productPrice * 2.5f));
 
 			} else if (SceneManager.GetActiveScene ().name == "PizzaUpgrade") {
 				PlayerPrefs.SetFloat ("TotalCoins", PlayerPrefs.GetFloat ("TotalCoins") - (productController.GetComponent<TheProductUpgrader> ().productPrice * 3f));

@@ -7,6 +7,7 @@ public class UpgradeTests {
 
 	TheUpgradeManager manager;
 	TheProductUpgrader fryer;
+	int price = 200;
 
 	public UpgradeTests () {
 		Host.Reset ();
@@ -45,7 +46,7 @@ public class UpgradeTests {
 		}
 		Scene.Make ("Need", fryer.needCoin).AddComponent<Text> ();
 		fryer.productName = "Fryer";
-		fryer.productPrice = 200;
+		fryer.productPrice = price;
 		fryer.unlockAtLevel = 2;
 		fryer.productType = "C";
 		fryer.rewardCoins = 5;
@@ -93,10 +94,12 @@ public class UpgradeTests {
 	}
 
 	[Theory]
-	[InlineData ("Upgrade", "UnlockLevel", 300)]
-	[InlineData ("DonutUpgrade", "UnlockDonutLevel", 500)]
-	[InlineData ("PizzaUpgrade", "UnlockPizzaLevel", 600)]
+	[InlineData ("Upgrade", "UnlockLevel", 112)]
+	[InlineData ("DonutUpgrade", "UnlockDonutLevel", 187)]
+	[InlineData ("PizzaUpgrade", "UnlockPizzaLevel", 225)]
 	public void ConfirmLevelsUpAndPaysThePriceOfEachLevel (string scene, string progressKey, float thirdLevelPrice) {
+		// An odd price, so that a fraction of a coin at level 3 shows.
+		price = 75;
 		PlayerPrefs.SetInt (progressKey, 5);
 		PlayerPrefs.SetFloat ("TotalCoins", 2000);
 		Open (scene);
@@ -108,13 +111,14 @@ public class UpgradeTests {
 		Assert.Equal ("7", fryer.coinAfter_Txt.text);
 		manager.UpgradeConfirm_Yes ();
 		Assert.Equal (2, PlayerPrefs.GetInt ("01_BurgerFryer_Level"));
-		Assert.Equal (1800f, PlayerPrefs.GetFloat ("TotalCoins"));
+		Assert.Equal (1925f, PlayerPrefs.GetFloat ("TotalCoins"));
 		Assert.False (manager.confirmPanel.activeSelf);
 
 		fryer.UpgradeButton ();
+		Assert.Equal (thirdLevelPrice.ToString (), fryer.transform.GetChild (2).GetChild (0).GetComponent<Text> ().text);
 		manager.UpgradeConfirm_Yes ();
 		Assert.Equal (3, PlayerPrefs.GetInt ("01_BurgerFryer_Level"));
-		Assert.Equal (1800f - thirdLevelPrice, PlayerPrefs.GetFloat ("TotalCoins"));
+		Assert.Equal (1925f - thirdLevelPrice, PlayerPrefs.GetFloat ("TotalCoins"));
 		Assert.True (fryer.transform.GetChild (3).gameObject.activeSelf);
 
 		fryer.UpgradeButton ();
