@@ -1321,6 +1321,7 @@ public class TheGameController : MonoBehaviour
         if (TheLevelManager.currentLevel == 1 && PlayerPrefs.GetString("DonutGameTutorial") != "Done")
         {
 
+            PlayerPrefs.SetString("Tut_Active", "DisActive");
             PlayerPrefs.SetInt("D_TutClick", 1);
             tutGuider.gameObject.GetComponent<SpriteRenderer>().enabled = true;
             yield return new WaitForSeconds(0.5f);

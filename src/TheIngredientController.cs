@@ -2115,8 +2115,8 @@ public class TheIngredientController : MonoBehaviour {
 			StartCoroutine(gameController.GetComponent<TheGameController>().animateIngredientColor(gameObject));
 			FreeDonutFryer();
 			if(gameObject.name == "Ingredient_Donut" && !currentFryer.GetComponent<TheStoveController>().isStoveFull){
-				// Tut_Active is kept in PlayerPrefs, so DonutGameTutorial01 runs only on the first
-				// donut across sessions.
+				// Tut_Active is cleared when the donut tutorial starts, so DonutGameTutorial01 runs
+				// on the first donut of each tutorial run.
 				if(PlayerPrefs.GetString("Tut_Active") != "Active"){
 					gameController.GetComponent<TheGameController>().DonutGameTutorial01();
 					PlayerPrefs.SetString("Tut_Active","Active");

@@ -180,4 +180,20 @@ public class DonutKitchenTests {
 		Host.Run (1.2f);
 		Assert.Equal ("Done", PlayerPrefs.GetString ("DonutGameTutorial"));
 	}
+
+	[Fact]
+	public void FirstLevelTutorialRunsAgainWhenTheLevelIsRetried () {
+		PlayerPrefs.SetString ("DonutGameTutorial", "");
+		kitchen.Open (1, customers: 1, target: 100);
+		Host.Run (3.6f);
+		Kitchen.Tap (DonutKitchen.DonutAt);
+		kitchen.ui.PauseButton ();
+		kitchen.ui.RetryButton ();
+		Host.Frame ();
+		Host.Run (3.6f);
+		Assert.Equal (0f, Time.timeScale);
+		Kitchen.Tap (DonutKitchen.DonutAt);
+		Assert.Equal (1f, Time.timeScale);
+		Assert.True (kitchen.fryers[0].GetComponent<TheStoveController> ().isStoveFull);
+	}
 }
