@@ -45,6 +45,11 @@ public class TheLevelManager : MonoBehaviour {
 		// The kitchens stop the background music, so the map starts it again.
 		FindObjectOfType<TheBackgroundMusic> ().PlayMusic ();
 
+		// A map starts with every boost toggle off, so no boost left on elsewhere is paid on Play.
+		TheBoostActivator.isRapidActive = false;
+		TheBoostActivator.isStereoActive = false;
+		TheBoostActivator.isRockLightActive = false;
+
 		// TheUpgradeManager runs its tutorial while "UpgradeTut" is 1 and ends it with 2.
 		if (PlayerPrefs.GetInt ("UpgradeTut") == 0) {
 			PlayerPrefs.SetInt ("UpgradeTut", 1);

@@ -150,6 +150,31 @@ public class LevelMapTests {
 	}
 
 	[Fact]
+	public void BoostLeftOnByGoingHomeFromTheKitchenIsNotPaidAgain () {
+		BurgerKitchen kitchen = new BurgerKitchen ();
+		Host.Register ("Level", Build);
+		PlayerPrefs.SetInt ("TotalRapidCook", 1);
+		PlayerPrefs.SetInt ("UnlockLevel", 3);
+		Open ("Level");
+		map.LevelButton (3);
+		Host.Select (rapidButton);
+		boosts.RapidCookActivator ();
+		map.PlayButton ();
+		Host.Run (0.3f);
+		kitchen.ui.PauseButton ();
+		kitchen.ui.HomeButton ();
+		Host.Run (0.2f);
+
+		map.LevelButton (4);
+		Assert.False (rapidButton.transform.GetChild (0).gameObject.activeSelf);
+		map.PlayButton ();
+		Assert.Equal (0, PlayerPrefs.GetInt ("TotalRapidCook"));
+		Host.Run (0.3f);
+		Assert.Equal ("BurgerGame", SceneManager.GetActiveScene ().name);
+		Assert.False (TheBoostActivator.isRapidActive);
+	}
+
+	[Fact]
 	public void BoostWithNoneLeftGoesToTheBoostShop () {
 		PlayerPrefs.SetInt ("TotalRockLight", 0);
 		Open ("LevelDonut");
