@@ -33,6 +33,26 @@ public class DonutKitchenTests {
 		Assert.Equal ("3", kitchen.ui.coinsText.text);
 	}
 
+	[Theory]
+	[InlineData (2, "")]
+	[InlineData (60, "Done")]
+	public void ServedLevelIsWonOpensTheNextLevelAndTheLastMarksTheStage (int level, string stage) {
+		DonutKitchen.TutorialsSeen ();
+		PlayerPrefs.SetInt ("UnlockDonutLevel", level);
+		kitchen.ordered = kitchen.donut;
+		kitchen.Open (level, mainGoal: 3, customers: 1, target: 1);
+		TheCustomerController customer = kitchen.Seated ();
+		for (int i = 0; i < 3 && !customer.isLeaving; i++) {
+			kitchen.FryDonut ();
+			Kitchen.Tap (DonutKitchen.TrayAt);
+		}
+		Host.Send (customer, "FuncAnim");
+		Host.Run (8f);
+		Assert.True (kitchen.ui.wonPanel.activeSelf);
+		Assert.Equal (level + 1, PlayerPrefs.GetInt ("UnlockDonutLevel"));
+		Assert.Equal (stage, PlayerPrefs.GetString ("DonutStage"));
+	}
+
 	[Fact]
 	public void DonutLeftTooLongBurnsAndATapBinsIt () {
 		kitchen.Open (2, subGoal: 3, customers: 1, waitTime: 99);

@@ -123,6 +123,21 @@ public class KitchenTests {
 		Assert.Equal (30, PlayerPrefs.GetInt ("UnlockLevel"));
 	}
 
+	// Coins count towards the goal only on a coin level: a likes level counts a customer served
+	// before it turned sad, a dishes level every dish.
+	[Theory]
+	[InlineData (2, 60f, "1/1")]
+	[InlineData (2, 12f, "0/1")]
+	[InlineData (3, 12f, "1/1")]
+	public void LikesAndDishesLevelsCountTheirOwnGoalAndNotTheCoins (int mainGoal, float waitTime, string goal) {
+		kitchen.Open (2, mainGoal: mainGoal, customers: 1, target: 1, waitTime: waitTime);
+		kitchen.Seated ();
+		kitchen.MakeBurger ();
+		kitchen.Serve ();
+		Assert.Equal ("8", kitchen.ui.coinsText.text);
+		Assert.Equal (goal, kitchen.ui.goalText.text);
+	}
+
 	[Fact]
 	public void TrashedPlatePastTheAllowanceLosesTheLevel () {
 		kitchen.Open (2, subGoal: 1, customers: 1);

@@ -76,6 +76,22 @@ public class PizzaKitchenTests {
 	}
 
 	[Fact]
+	public void ServedLevelIsWonAndOpensTheNextLevel () {
+		PlayerPrefs.SetInt ("UnlockPizzaLevel", 2);
+		kitchen.Open (2, customers: 1, target: 6);
+		TheCustomerController customer = kitchen.Seated ();
+		kitchen.Top ();
+		Kitchen.Tap (PizzaKitchen.PanAt);
+		Host.Run (7f);
+		Kitchen.Tap (kitchen.ovens[1].transform.position);
+		Host.Run (0.5f);
+		Host.Send (customer, "FuncAnim");
+		Host.Run (8f);
+		Assert.True (kitchen.ui.wonPanel.activeSelf);
+		Assert.Equal (3, PlayerPrefs.GetInt ("UnlockPizzaLevel"));
+	}
+
+	[Fact]
 	public void PizzaLeftInTheOvenBurnsAndATapBinsIt () {
 		kitchen.Open (2, subGoal: 3, customers: 1, waitTime: 99);
 		kitchen.Top ();
