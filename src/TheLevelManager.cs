@@ -20,9 +20,6 @@ public class TheLevelManager : MonoBehaviour {
 	public static int subGoalAllowance;		// trashed, lost or burned items allowed
 	public static int lastLevel;			// this restaurant's last level
 
-	// The rate pop-up shows once this many kitchens have been started.
-	const int rateAfterPlays = 5;
-
 	public GameObject levelPanel;
 	public Text levelNumber, mainGoal, subGoal;
 	public GameObject[] boostButtons;
@@ -55,7 +52,8 @@ public class TheLevelManager : MonoBehaviour {
 			PlayerPrefs.SetInt ("UpgradeTut", 1);
 		}
 
-		if (PlayerPrefs.GetInt ("RateUs", 1) >= rateAfterPlays) {
+		// The rate pop-up shows once 5 kitchens have been started.
+		if (PlayerPrefs.GetInt ("RateUs", 1) >= 5) {
 			ratePanel.SetActive (true);
 		}
 	}
@@ -105,19 +103,31 @@ public class TheLevelManager : MonoBehaviour {
 	// One rule for every level: more customers, less patience and a goal that turns in coins, likes
 	// and dishes as the level grows. Every customer served, with one dish at least, meets the goal.
 	void SetLevel (int level) {
-		lastLevel = SceneManager.GetActiveScene ().name == "Level" ? 30 : 60;
+		if (SceneManager.GetActiveScene ().name == "Level") {
+			lastLevel = 30;
+		} else {
+			lastLevel = 60;
+		}
 
 		currentLevel = level;
 		_mainGoals_ID = 1 + (level - 1) % 3;
 		_subGoals_ID = (level - 1) % 4;
-		_levelCondition_ID = level % 5 == 0 ? 2 : 1;
+		if (level % 5 == 0) {
+			_levelCondition_ID = 2;
+		} else {
+			_levelCondition_ID = 1;
+		}
 		_targetCustomers = 4 + level * 12 / lastLevel;
 		customerWaitTime = 60 - level * 25 / lastLevel;
 		subGoalAllowance = 3;
 
-		// Above level 10 customers order several dishes, and TheCustomerController keeps enough of
-		// them ordering two or more to reach this many.
-		targetDishes = level > 10 ? _targetCustomers + _targetCustomers / 2 : _targetCustomers;
+		// From level 5 customers order one or two dishes and above level 10 up to three;
+		// TheCustomerController keeps enough of them ordering two or more to reach this many.
+		if (level > 10) {
+			targetDishes = _targetCustomers + _targetCustomers / 2;
+		} else {
+			targetDishes = _targetCustomers;
+		}
 
 		if (_mainGoals_ID == 1) {
 			targetGoal = _targetCustomers * 3;

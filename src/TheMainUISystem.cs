@@ -15,11 +15,7 @@ public class TheMainUISystem : MonoBehaviour {
 	public int tempTargetCustomers;
 	public bool targetMeet;
 
-	// The boost chance: these gems buy this many more customers.
-	const int boostChanceGems = 5;
-	const int boostChanceCustomers = 3;
-
-	public Text goalText, subGoalText, customersText, coinsText, lolipopText;
+	public Text goalText, subGoalText, customersText, coinsText;
 	public GameObject pausePanel, wonPanel, lostPanel, boostChancePanel;
 
 	private GameObject gameController;
@@ -45,7 +41,6 @@ public class TheMainUISystem : MonoBehaviour {
 		SubGoalUI ();
 		customersText.text = tempTargetCustomers.ToString ();
 		coinsText.text = "0";
-		lolipopText.text = PlayerPrefs.GetInt ("TotalLolipop").ToString ();
 	}
 
 	void LateUpdate () {
@@ -93,9 +88,6 @@ public class TheMainUISystem : MonoBehaviour {
 
 	public void CountCustomers () {
 		customersCome++;
-		if (customersCome >= customersToCome) {
-			gameController.GetComponent<TheGameController> ().canCreateNewCustomer = false;
-		}
 	}
 
 	// Runs as a customer starts to leave, before its last dish is scored, so it only counts.
@@ -127,7 +119,11 @@ public class TheMainUISystem : MonoBehaviour {
 	}
 
 	void SubGoalUI () {
-		subGoalText.text = TheLevelManager._subGoals_ID == 0 ? "" : allowanceUsed + "/" + TheLevelManager.subGoalAllowance;
+		if (TheLevelManager._subGoals_ID == 0) {
+			subGoalText.text = "";
+		} else {
+			subGoalText.text = allowanceUsed + "/" + TheLevelManager.subGoalAllowance;
+		}
 	}
 
 	public void GameOverWon () {
@@ -187,15 +183,16 @@ public class TheMainUISystem : MonoBehaviour {
 		}
 	}
 
+	// The boost chance: 5 gems buy 3 more customers.
 	public void BoostChanceYes () {
-		if (PlayerPrefs.GetInt ("TotalGems") < boostChanceGems) {
+		if (PlayerPrefs.GetInt ("TotalGems") < 5) {
 			GameOverLost ();
 			return;
 		}
-		PlayerPrefs.SetInt ("TotalGems", PlayerPrefs.GetInt ("TotalGems") - boostChanceGems);
+		PlayerPrefs.SetInt ("TotalGems", PlayerPrefs.GetInt ("TotalGems") - 5);
 		boostChancePanel.SetActive (false);
-		customersToCome += boostChanceCustomers;
-		tempTargetCustomers += boostChanceCustomers;
+		customersToCome += 3;
+		tempTargetCustomers += 3;
 		customersText.text = tempTargetCustomers.ToString ();
 		gameController.GetComponent<TheGameController> ().canCreateNewCustomer = true;
 	}

@@ -89,7 +89,6 @@ namespace UnityEngine
 	/// <summary>A tap hits it when the point falls inside its box, centred on the object.</summary>
 	public class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = new Vector3(1, 1, 1);
 	}
 
@@ -183,7 +182,7 @@ namespace UnityEngine
 			foreach (GameObject go in Host.Live())
 				foreach (BoxCollider box in go.GetComponents<BoxCollider>())
 				{
-					Vector3 c = go.transform.position + box.center;
+					Vector3 c = go.transform.position;
 					if (!box.enabled || Math.Abs(ray.origin.x - c.x) > box.size.x / 2 || Math.Abs(ray.origin.y - c.y) > box.size.y / 2 || c.z > best)
 						continue;
 					best = c.z;

@@ -126,7 +126,6 @@ namespace UnityEngine
 		public Transform transform { get; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, true) { }
 
 		internal GameObject(string name, bool enter)
@@ -202,7 +201,6 @@ namespace UnityEngine
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 	}
 
 	/// <summary>Position is kept relative to the parent (rotation and scale do not carry down).</summary>
