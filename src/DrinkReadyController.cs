@@ -63,8 +63,8 @@ public class DrinkReadyController : MonoBehaviour
             //If The Selected Object Is Ready Product (Drink/Food, etc)
             if (selectedObject.tag == "ReadyDrink" && selectedObject.name == gameObject.name)
             {
-                //Drink Turn On
-                if (productID > 0 && transform.childCount == 1)
+                //Drink Turn On, unless it is already on its way
+                if (productID > 0 && transform.childCount == 1 && !isCustomer)
                 {
                     //Handle Customer
                     DeliverSoftDrink();

@@ -102,8 +102,9 @@ public class TheStoveController : MonoBehaviour {
 			// the name test below is what ties the tap to this cooker.
 			if(hit.tag == "Stove" || hit.tag == "S_Stove" || gameObject.tag == "Fryer" || gameObject.tag == "Oven")
 			{
-				// A cooked, unburnt item is served; a burnt one falls to the trash branch below.
-				if(hit.name == gameObject.name && isProcessed && !isOverburned && transform.childCount > 0)
+				// A cooked, unburnt item not yet on its way is served; a burnt one falls to the
+				// trash branch below.
+				if(hit.name == gameObject.name && isProcessed && !isOverburned && transform.childCount > 0 && !isCustomer)
 				{
 					if (SceneManager.GetActiveScene ().name == "BurgerGame") {
 						// During a burger tutorial the serve is held back until TutClick reaches
@@ -124,8 +125,8 @@ public class TheStoveController : MonoBehaviour {
 			}
 			if(hit.tag == "Stove" || hit.tag == "S_Stove" || gameObject.tag == "Fryer" || gameObject.tag == "Oven")
 			{
-				// Burnt items can be binned only once processing has stopped.
-				if(hit.name == gameObject.name && isOverburned && !isProcessing && transform.childCount > 0)
+				// Burnt items can be binned only once processing has stopped, and only once.
+				if(hit.name == gameObject.name && isOverburned && !isProcessing && transform.childCount > 0 && !isBin)
 				{
 					if (gameObject.tag == "Oven") {
 						OvenStatusCondition ("Empty");

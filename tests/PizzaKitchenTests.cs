@@ -142,6 +142,32 @@ public class PizzaKitchenTests {
 		Assert.Equal (0, slot.transform.childCount);
 	}
 
+	[Theory]
+	[InlineData (true)]
+	[InlineData (false)]
+	public void DrinkOrPizzaTappedAgainInFlightGoesToOneCustomer (bool drink) {
+		if (drink) {
+			kitchen.ordered = kitchen.cola;
+		}
+		kitchen.Open (2, customers: 2, target: 100);
+		if (drink) {
+			Kitchen.Tap (PizzaKitchen.DispenserAt);
+		} else {
+			kitchen.Top ();
+			Kitchen.Tap (PizzaKitchen.PanAt);
+		}
+		Host.Run (7f);
+		Assert.Equal (2, kitchen.Customers ().Count (c => c.isOnSeat));
+
+		Vector3 at = drink ? PizzaKitchen.ReadyDrinkAt : kitchen.ovens[1].transform.position;
+		Host.Tap (at);
+		Host.Frame ();
+		Host.Tap (at);
+		Host.Run (1f);
+		Assert.False (Assert.Single (kitchen.Customers ()).isCustomerGetProduct);
+		Assert.Equal (drink ? "3" : "6", kitchen.ui.coinsText.text);
+	}
+
 	[Fact]
 	public void DispenserTappedTooEarlyInTheTutorialIsNotLeftBusy () {
 		PlayerPrefs.SetString ("PizzaGameTutorial", "");
