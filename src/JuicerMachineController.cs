@@ -323,7 +323,7 @@ public class JuicerMachineController : MonoBehaviour
         //Spawn Another
         for (int i = 0; i < allJuiceGlass.Length; i++)
         {
-            // Every empty glass is filled by one shake, not just the first one found.
+            // One shake fills the first empty glass only.
             if (!allJuiceGlass[i].GetComponent<ShakeController>().isShakeFull)
             {
                 //-Spawn
@@ -360,6 +360,7 @@ public class JuicerMachineController : MonoBehaviour
                 // A glass marked full is skipped by later fills and is the only kind that can take
                 // fruit.
                 allJuiceGlass[i].GetComponent<ShakeController>().isShakeFull = true;
+                break;
             }
         }
     }

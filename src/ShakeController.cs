@@ -18,7 +18,7 @@ public class ShakeController : MonoBehaviour
     //Product Value
     bool isCustomer;                                //If the customer checked this product
     /// <summary>
-    /// Filled by the juicer for each stage; reset to 0 when the shake reaches the customer.
+    /// Filled by the juicer for each stage; reset to 0 when the shake is sent to the customer.
     /// </summary>
     public int productValue;                        //Initial product value
     GameObject systemController;                    //System Controller
@@ -73,7 +73,7 @@ public class ShakeController : MonoBehaviour
             GameObject selectedObject = hitInfo.transform.gameObject;
 
             //If The Selected Object Is Ready Shake
-            if (selectedObject.tag == "Juice" && selectedObject.name == gameObject.name)
+            if (selectedObject.tag == "Juice" && selectedObject.name == gameObject.name && isShakeFull)
             {
                 //Description : Handle Delivery
                 DeliverShake();
@@ -83,7 +83,7 @@ public class ShakeController : MonoBehaviour
 
     /// <summary>
     /// Works like DrinkReadyController.DeliverSoftDrink but reads the ID from the shake child, so
-    /// an empty glass with no child throws.
+    /// only a full glass is delivered.
     /// </summary>
     void DeliverShake()
     {
@@ -124,8 +124,10 @@ public class ShakeController : MonoBehaviour
 
                         //Turn ON
                         isCustomer = true;
-                        // Stage flags reset right away so the juicer can refill this glass while
-                        // the shake is still moving.
+                        // Stage flags and value reset right away so the juicer can refill this
+                        // glass while the shake is still moving; the shake keeps its own value.
+                        shakeValue = productValue;
+                        productValue = 0;
                         isWafer = false;
                         isShakeFull = false;
                         isFruit = false;
@@ -158,6 +160,7 @@ public class ShakeController : MonoBehaviour
      bool tempFlag;
      GameObject coke; //Item Which Was Get The Value As Object From Ray Cast
      GameObject curCustomer;   // The Customer Which Was Get The Value As Object From Ray Cast
+     int shakeValue;           // The Value Of The Shake On Its Way
 
     void AnimateProduct()
     {
@@ -186,6 +189,10 @@ public class ShakeController : MonoBehaviour
 
             tempFlag = false;
 
+            // The shake is paid its own value; what a refill added meanwhile stays for the next.
+            int refillValue = productValue;
+            productValue = shakeValue;
+
             ////Add Goal Score Value
             GoalScore();
 
@@ -197,8 +204,8 @@ public class ShakeController : MonoBehaviour
             //Destroy Shake
             Destroy(coke);
 
-            //Reset Product Value
-            productValue = 0;
+            //Back To The Refill's Value
+            productValue = refillValue;
         }
     }
 

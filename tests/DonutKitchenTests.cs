@@ -95,14 +95,20 @@ public class DonutKitchenTests {
 		Assert.Equal (9, second.productValue);
 	}
 
-	[Fact]
-	public void JuicerShakesForTheGlassLevelsTimeAndFruitAndWaferArePaidOnce () {
+	/// <summary>Level 4 with the juicer at level 1 and the glasses at level 2; every order is the
+	/// dish given. Gives the first customer once seated.</summary>
+	TheCustomerController OpenWithTheJuicer (GameObject ordered) {
 		DonutKitchen.TutorialsSeen ();
 		PlayerPrefs.SetInt ("04_JuicerMachine_Level", 1);
 		PlayerPrefs.SetInt ("07_Glass_Level", 2);
-		kitchen.ordered = kitchen.waferShake;
+		kitchen.ordered = ordered;
 		kitchen.Open (4, customers: 1, target: 100);
-		TheCustomerController customer = kitchen.Seated ();
+		return kitchen.Seated ();
+	}
+
+	[Fact]
+	public void JuicerShakesForTheGlassLevelsTimeAndFruitAndWaferArePaidOnce () {
+		TheCustomerController customer = OpenWithTheJuicer (kitchen.waferShake);
 		ShakeController glass = kitchen.glasses[0].GetComponent<ShakeController> ();
 		GameSoundController sound = GameObject.FindWithTag ("GameSound").GetComponent<GameSoundController> ();
 
@@ -113,7 +119,7 @@ public class DonutKitchenTests {
 		Assert.False (glass.isShakeFull);
 		Host.Run (0.5f);
 		Assert.True (glass.isShakeFull);
-		Assert.True (kitchen.glasses[1].GetComponent<ShakeController> ().isShakeFull);
+		Assert.False (kitchen.glasses[1].GetComponent<ShakeController> ().isShakeFull);
 		Assert.Equal (15, glass.transform.GetChild (0).GetComponent<TheProductController> ().productID);
 		Assert.Equal (3, glass.productValue);
 
@@ -129,6 +135,24 @@ public class DonutKitchenTests {
 		Assert.True (customer.isCustomerGetProduct);
 		Assert.Equal ("7", kitchen.ui.coinsText.text);
 		Assert.False (glass.isShakeFull);
+	}
+
+	[Fact]
+	public void ShakeRefilledWhileTheLastFliesIsPaidApart () {
+		OpenWithTheJuicer (kitchen.shake);
+		JuicerMachineController juicer = GameObject.Find ("Juicer").GetComponent<JuicerMachineController> ();
+		Kitchen.Tap (DonutKitchen.JuicerAt);
+		Host.Run (5.1f);
+
+		// The next shake ends while the first is on its way, and the first glass is free again.
+		Kitchen.Tap (DonutKitchen.JuicerAt);
+		while (juicer._shakeTiming < 0.96f) {
+			Host.Frame ();
+		}
+		Host.Tap (DonutKitchen.GlassAt);
+		Host.Run (1f);
+		Assert.Equal ("3", kitchen.ui.coinsText.text);
+		Assert.Equal (3, kitchen.glasses[0].GetComponent<ShakeController> ().productValue);
 	}
 
 	[Fact]
