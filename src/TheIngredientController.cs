@@ -423,10 +423,11 @@ public class TheIngredientController : MonoBehaviour {
 			StartCoroutine(gameController.GetComponent<TheGameController>().animateIngredient(gameObject));
 			FreeBurgerTomatoPlate();
 			
-			// Tomato on a plate without cheese gives productID 7 with stage 2. With cheese
-			// (topping B) already on, the else branch gives the combined 9 with stage 4. Cheese
-			// first gives 8 then 9; tomato first gives 7 then 9.
-			if(gameObject.name == "Ingredient_Tomato" && servePlate.GetComponent<ThePlateController>().isKekabFull && !servePlate.GetComponent<ThePlateController>().isTopping_B_Full){
+			// Tomato needs topping A free. On a plate without cheese it gives productID 7 with
+			// stage 2. With cheese (topping B) already on, the else branch gives the combined 9
+			// with stage 4. Cheese first gives 8 then 9; tomato first gives 7 then 9.
+			if(gameObject.name == "Ingredient_Tomato" && servePlate.GetComponent<ThePlateController>().isKekabFull && !servePlate.GetComponent<ThePlateController>().isTopping_B_Full
+			   && !servePlate.GetComponent<ThePlateController>().isTopping_A_Full){
 				gameSoundController.GetComponent<GameSoundController>().ExtraToppingSound();
 				servePlate.GetComponent<ThePlateController>().DisableTrash = false;
 				servePlate.transform.GetChild(0).GetComponent<TheProductController>().productID = 7;
@@ -438,7 +439,8 @@ public class TheIngredientController : MonoBehaviour {
 				servePlate.GetComponent<ThePlateController>().isTopping_A_Full = true;
 				FreeBurgerTomatoPlate();
 			}
-			else if(gameObject.name == "Ingredient_Tomato" && servePlate.GetComponent<ThePlateController>().isKekabFull && servePlate.GetComponent<ThePlateController>().isTopping_B_Full){
+			else if(gameObject.name == "Ingredient_Tomato" && servePlate.GetComponent<ThePlateController>().isKekabFull && servePlate.GetComponent<ThePlateController>().isTopping_B_Full
+			        && !servePlate.GetComponent<ThePlateController>().isTopping_A_Full){
 				gameSoundController.GetComponent<GameSoundController>().ExtraToppingSound();
 				servePlate.GetComponent<ThePlateController>().DisableTrash = false;
 				servePlate.transform.GetChild(0).GetComponent<TheProductController>().productID = 9;

@@ -49,6 +49,8 @@ public class BurgerStationTests {
 	[InlineData (new[] { "Cheese" }, 8, 11)]
 	[InlineData (new[] { "Cheese", "Tomato" }, 9, 14)]
 	[InlineData (new[] { "Tomato", "Cheese" }, 9, 14)]
+	[InlineData (new[] { "Tomato", "Tomato" }, 7, 11)]
+	[InlineData (new[] { "Cheese", "Tomato", "Tomato" }, 9, 14)]
 	public void ToppingsOnABurgerWithItsPattyChangeItAndArePaid (string[] toppings, int id, int value) {
 		kitchen.Open (23, customers: 1);
 		kitchen.MakeBurger ();
