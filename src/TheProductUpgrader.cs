@@ -277,9 +277,9 @@ public class TheProductUpgrader : MonoBehaviour
 
 	public void Confirm_YES ()
 	{
-		// Checks productPrice, not the stored next-level price. It is strictly greater, so having
-		// exactly productPrice coins is refused here.
-		if (PlayerPrefs.GetFloat ("TotalCoins") > productPrice)
+		// Checks productPrice, not the stored next-level price. Exactly productPrice coins is
+		// enough, as the panel that offered the upgrade allows.
+		if (PlayerPrefs.GetFloat ("TotalCoins") >= productPrice)
 		{
 			if (PlayerPrefs.GetInt (this.gameObject.name + "_Level") == 1)
 			{
@@ -385,7 +385,7 @@ public class TheProductUpgrader : MonoBehaviour
 			f_TimeObject.SetActive (true);
 			f_DishObject.SetActive (false);
 			f_TimeTxt.text = "7";
-			f_DishTxt.text = "3";
+			f_CoinTxt.text = "3";
 		}
 		else if (productType == "D")
 		{

@@ -144,6 +144,17 @@ public class UpgradeTests {
 	}
 
 	[Fact]
+	public void ExactlyThePriceBuysTheOfferedUpgrade () {
+		PlayerPrefs.SetInt ("UnlockLevel", 5);
+		PlayerPrefs.SetFloat ("TotalCoins", price);
+		Open ("Upgrade");
+		fryer.UpgradeButton ();
+		Assert.True (fryer.upgradeButton.activeSelf);
+		fryer.Confirm_YES ();
+		Assert.Equal (2, PlayerPrefs.GetInt ("01_BurgerFryer_Level"));
+	}
+
+	[Fact]
 	public void UpgradeTutorialStepsToItsEnd () {
 		PlayerPrefs.SetInt ("UnlockLevel", 5);
 		PlayerPrefs.SetInt ("UpgradeTut", 1);
