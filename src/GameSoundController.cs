@@ -75,8 +75,6 @@ public class GameSoundController : MonoBehaviour
         {
             //Stop All Music
             audioSource[1].Stop();
-            // The stereo boost check below runs afterwards and plays level music even when the
-            // music setting is off.
             audioSource[2].Stop();
         }
 
@@ -87,8 +85,8 @@ public class GameSoundController : MonoBehaviour
             audioSource[0].mute = true;
         }
 
-        //If Stereo Boost Is Active
-        if (TheBoostActivator.isStereoActive)
+        //If Stereo Boost Is Active, And Music Is ON
+        if (TheBoostActivator.isStereoActive && PlayerPrefs.GetInt("MusicSetting") != 1)
         {
             //Play Level Music
             audioSource[2].Play();

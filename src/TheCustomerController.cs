@@ -258,8 +258,8 @@ public class TheCustomerController : MonoBehaviour
             // drops by 10.
             if (item.GetComponent<TheCustomerController>().layerNumber <= layerNumber)
             {
-                // The original layer is captured only once, so repeated calls shift relative to
-                // the very first value rather than compounding.
+                // The original layer is captured once; after each shift it becomes the layer the
+                // parts now stand at, so a later call shifts them by the change alone.
                 if (!tempLayerBool)
                 {
                     tempOrginalLayer = layerNumber;
@@ -311,6 +311,7 @@ public class TheCustomerController : MonoBehaviour
                     }
                 }
             }
+            tempOrginalLayer = layerNumber;
         }
     }
 

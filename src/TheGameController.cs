@@ -196,7 +196,7 @@ public class TheGameController : MonoBehaviour
         // counts as 1 and becomes 2. Writing 0 or a negative value stops the counting.
         if (PlayerPrefs.GetInt("RateUs", 1) > 0)
         {
-            PlayerPrefs.SetInt("RateUs", PlayerPrefs.GetInt("RateUs") + 1);
+            PlayerPrefs.SetInt("RateUs", PlayerPrefs.GetInt("RateUs", 1) + 1);
         }
 
         yield return new WaitForSeconds(1.0f);

@@ -50,7 +50,8 @@ public class TheShopStageManager : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if(Input.GetKeyDown(KeyCode.Escape)){
+		// Once the menu is loading, a further press starts no second load.
+		if(Input.GetKeyDown(KeyCode.Escape) && asyncOperation == null){
 
 			// The loading bar's parent is the loading overlay, so it is shown before the scene
 			// starts loading.
