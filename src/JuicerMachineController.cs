@@ -332,7 +332,7 @@ public class JuicerMachineController : MonoBehaviour
 
                 //Spawn
                 GameObject gobl = Instantiate(readyShake, allJuiceGlass[i].transform.position,
-                                        Quaternion.Euler(0f, 0f, 0f)) as GameObject;
+                                        Quaternion.Euler(0f, 0f, 0f));
 
                 //Change Sprit (After-Shake)
                 gobl.GetComponent<SpriteRenderer>().sprite = readyShake.GetComponent<TheProductController>().donutProductStages[0];

@@ -2219,7 +2219,7 @@ public class TheCustomerController : MonoBehaviour
             {
                 // The rotation turns the 3D burger model to face the camera. The model is then
                 // parented to the frame, so it hides and shows with the bubble.
-                productImage = Instantiate(availableProducts[customerOrders[i]], orderPosition[i], Quaternion.Euler(90, 180, 0)) as GameObject;
+                productImage = Instantiate(availableProducts[customerOrders[i]], orderPosition[i], Quaternion.Euler(90, 180, 0));
                 productImage.GetComponent<MeshRenderer>().sortingLayerName = "Table&Customer";
                 // One above the frame's sorting order, so each product draws on top of the bubble.
                 productImage.GetComponent<MeshRenderer>().sortingOrder = customerFrame.GetComponent<MeshRenderer>().sortingOrder + 1;
@@ -2251,7 +2251,7 @@ public class TheCustomerController : MonoBehaviour
             }
             else if (SceneManager.GetActiveScene().name == "DonutGame")
             {
-                productImage = Instantiate(availableProducts[customerOrders[i]], orderPosition[i], Quaternion.Euler(0, 0, 0)) as GameObject;
+                productImage = Instantiate(availableProducts[customerOrders[i]], orderPosition[i], Quaternion.Euler(0, 0, 0));
                 productImage.GetComponent<TheProductController>().needProcess = false;
                 productImage.GetComponent<SpriteRenderer>().sortingLayerName = "Table&Customer";
                 productImage.GetComponent<SpriteRenderer>().sortingOrder = customerFrame.GetComponent<MeshRenderer>().sortingOrder + 1;
@@ -2273,7 +2273,7 @@ public class TheCustomerController : MonoBehaviour
             }
             else if (SceneManager.GetActiveScene().name == "PizzaGame")
             {
-                productImage = Instantiate(availableProducts[customerOrders[i]], orderPosition[i], Quaternion.Euler(0, 0, 0)) as GameObject;
+                productImage = Instantiate(availableProducts[customerOrders[i]], orderPosition[i], Quaternion.Euler(0, 0, 0));
                 productImage.GetComponent<TheProductController>().needProcess = false;
                 productImage.GetComponent<SpriteRenderer>().sortingLayerName = "Table&Customer";
                 productImage.GetComponent<SpriteRenderer>().sortingOrder = customerFrame.GetComponent<MeshRenderer>().sortingOrder + 1;
@@ -2464,7 +2464,7 @@ public class TheCustomerController : MonoBehaviour
         if (TheLevelManager._mainGoals_ID == 3)
         {
             // With main goal 3, every served dish spawns a dish icon in coinImg.
-            coinImg = Instantiate(dishImg, gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+            coinImg = Instantiate(dishImg, gameObject.transform.position, Quaternion.Euler(0, 0, 0));
         }
 
         if (tempTotalOrders <= 0)
@@ -2481,7 +2481,7 @@ public class TheCustomerController : MonoBehaviour
             {
                 // The coinImg prefab is instantiated and the reference is replaced by the clone.
                 // AnimateCoin then flies and destroys the clone.
-                coinImg = Instantiate(coinImg, gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                coinImg = Instantiate(coinImg, gameObject.transform.position, Quaternion.Euler(0, 0, 0));
                 isCorrect = true;
             }
             else if (TheLevelManager._mainGoals_ID == 2)
@@ -2490,12 +2490,12 @@ public class TheCustomerController : MonoBehaviour
                 // either way, so the normal animate-and-destroy path still runs.
                 if ((sadBool == true) || (angryBool == true))
                 {
-                    coinImg = Instantiate(likeImg, gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                    coinImg = Instantiate(likeImg, gameObject.transform.position, Quaternion.Euler(0, 0, 0));
                      coinImg.SetActive(false);
                 }
                 else
                 {
-                    coinImg = Instantiate(likeImg, gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as GameObject;
+                    coinImg = Instantiate(likeImg, gameObject.transform.position, Quaternion.Euler(0, 0, 0));
                 }
                     isCorrect = true;
             }

@@ -2085,7 +2085,7 @@ public class TheGameController : MonoBehaviour
         int startingXPos = -11;
         // New customers always appear at x = -11. Each one gets its seat index and the matching
         // seat position as its destination.
-        GameObject selectedCustomer = Instantiate(customer, new Vector3(startingXPos, 0.4f, 0.35f), Quaternion.Euler(new Vector3(0, 0, 0))) as GameObject;
+        GameObject selectedCustomer = Instantiate(customer, new Vector3(startingXPos, 0.4f, 0.35f), Quaternion.Euler(new Vector3(0, 0, 0)));
         currentCustomers.Add(selectedCustomer);
         selectedCustomer.GetComponent<TheCustomerController>().mySeat = seatPos;
         selectedCustomer.GetComponent<TheCustomerController>().destination = dest;

@@ -331,7 +331,7 @@ public class TheIngredientController : MonoBehaviour {
 				servePlate.GetComponent<ThePlateController>().DisableTrash = false;
 				// Spawned one unit toward the camera on z and then moved onto the plate at line
 				// 239. Every 3D placement in this class uses the same rotation.
-				GameObject lowerHalfBun = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0)) as GameObject;
+				GameObject lowerHalfBun = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0));
 				ClickColor(lowerHalfBun);
 				// Parenting makes the bun a child of the plate. The topping code later reads
 				// servePlate.transform.GetChild(0) as the product, so the plate must have no
@@ -374,7 +374,7 @@ public class TheIngredientController : MonoBehaviour {
 			
 			if(gameObject.name == "Ingredient_LongBun" && !hotdogPlate.GetComponent<ThePlateController>().isBunFull){
 				hotdogPlate.GetComponent<ThePlateController>().DisableTrash = false;
-				GameObject lowerHalfBun = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0)) as GameObject;
+				GameObject lowerHalfBun = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0));
 				lowerHalfBun.transform.parent = hotdogPlate.transform;
 				lowerHalfBun.GetComponent<BoxCollider>().enabled = false;
 				lowerHalfBun.name = gameObject.name.Substring(0, gameObject.name.Length);
@@ -2073,7 +2073,7 @@ public class TheIngredientController : MonoBehaviour {
 				// Started on every kebab placement, not only during the tutorial.
 				StartCoroutine(gameController.GetComponent<TheGameController>().GameTutorial02());
 				gameSoundController.GetComponent<GameSoundController>().FryingSound();
-				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0)) as GameObject;
+				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0));
 				kebabMeatPieceStove.transform.parent = currentStove.transform;
 				kebabMeatPieceStove.GetComponent<BoxCollider>().enabled = false;
 				kebabMeatPieceStove.name = gameObject.name.Substring(0, gameObject.name.Length);
@@ -2096,7 +2096,7 @@ public class TheIngredientController : MonoBehaviour {
 			FreeSausageStove();
 			if(gameObject.name == "Ingredient_Sausage" && !sausageStove.GetComponent<TheStoveController>().isStoveFull){
 				gameSoundController.GetComponent<GameSoundController>().FryingSound();
-				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0)) as GameObject;
+				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0));
 				kebabMeatPieceStove.transform.parent = sausageStove.transform;
 				kebabMeatPieceStove.GetComponent<BoxCollider>().enabled = false;
 				kebabMeatPieceStove.name = gameObject.name.Substring(0, gameObject.name.Length);
@@ -2129,7 +2129,7 @@ public class TheIngredientController : MonoBehaviour {
 				productFromThisIngredient.GetComponent<SpriteRenderer>().sprite = productFromThisIngredient.GetComponent<TheProductController>().donutProductStages[0];
 				// The donut is a sprite, so it gets a small z tilt instead of the 90, 180, 0
 				// rotation the 3D pieces use.
-				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(0,0,6.535f)) as GameObject;
+				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(0,0,6.535f));
 				kebabMeatPieceStove.transform.parent = currentFryer.transform;
 				kebabMeatPieceStove.GetComponent<BoxCollider>().enabled = false;
 				kebabMeatPieceStove.name = gameObject.name.Substring(0, gameObject.name.Length);

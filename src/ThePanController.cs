@@ -181,7 +181,7 @@ public class ThePanController : MonoBehaviour
 	/// </summary>
 	void DefaultPizzaDough()
 	{
-		GameObject defaultDough = Instantiate(pizzaDough, this.transform.position, Quaternion.Euler(0f, 0f, 0f)) as GameObject;
+		GameObject defaultDough = Instantiate(pizzaDough, this.transform.position, Quaternion.Euler(0f, 0f, 0f));
 		defaultDough.transform.parent = this.gameObject.transform;
 		defaultDough.transform.localScale = new Vector3(1f, 1f, 1f);
 		// World position is fixed and does not depend on where the pan is, so this only fits one

@@ -159,7 +159,7 @@ public class TheSoftDrinkController : MonoBehaviour
 
 			// A copy of desiredPosition is placed under it as the visible drink. Its collider and
 			// controller are turned off so taps reach the original.
-			GameObject productClone = Instantiate (desiredPosition.gameObject, desiredPosition.transform.position, Quaternion.Euler (0f, 0f, 0f)) as GameObject;
+			GameObject productClone = Instantiate (desiredPosition.gameObject, desiredPosition.transform.position, Quaternion.Euler (0f, 0f, 0f));
 			productClone.transform.parent = desiredPosition.transform;
 			productClone.transform.localScale = new Vector3 (1f, 1f, 1f);
 

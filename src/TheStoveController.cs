@@ -188,7 +188,7 @@ public class TheStoveController : MonoBehaviour {
 		else if (SceneManager.GetActiveScene ().name == "DonutGame" && currentKekab_SausageFreePlate != null && !currentKekab_SausageFreePlate.GetComponent<ThePlateController>().isKekabFull && !currentKekab_SausageFreePlate.GetComponent<ThePlateController>().isBunFull) {
 			gameController.GetComponent<TheGameController>().DonutGameTutorial03();
 
-			GameObject getDao = Instantiate (gameObject.transform.GetChild (0).gameObject, transform.position + new Vector3 (0, 0f, -1f), Quaternion.Euler (0, 0, 0)) as GameObject;
+			GameObject getDao = Instantiate (gameObject.transform.GetChild (0).gameObject, transform.position + new Vector3 (0, 0f, -1f), Quaternion.Euler (0, 0, 0));
 			getDao.transform.parent = currentKekab_SausageFreePlate.transform;
 			// The collider is turned off so later taps hit the tray, not the copied item.
 			getDao.GetComponent<BoxCollider>().enabled = false;
