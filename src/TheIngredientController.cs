@@ -339,9 +339,8 @@ public class TheIngredientController : MonoBehaviour {
 				lowerHalfBun.transform.parent = servePlate.transform;
 				// With its collider off, the placed copy stays out of later raycasts.
 				lowerHalfBun.GetComponent<BoxCollider>().enabled = false;
-				// Substring(0, Length) copies the whole name, so the copy is named exactly like
-				// the ingredient, without Unity's "(Clone)" suffix.
-				lowerHalfBun.name = gameObject.name.Substring(0, gameObject.name.Length);
+				// The copy is named exactly like the ingredient, without Unity's "(Clone)" suffix.
+				lowerHalfBun.name = gameObject.name;
 				// Scale and offsets are fitted to the burger plate; the hot dog bun uses its own
 				// values.
 				lowerHalfBun.transform.localScale =  new Vector3(0.632413411f, 1f, 1f);
@@ -377,7 +376,7 @@ public class TheIngredientController : MonoBehaviour {
 				GameObject lowerHalfBun = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0));
 				lowerHalfBun.transform.parent = hotdogPlate.transform;
 				lowerHalfBun.GetComponent<BoxCollider>().enabled = false;
-				lowerHalfBun.name = gameObject.name.Substring(0, gameObject.name.Length);
+				lowerHalfBun.name = gameObject.name;
 				// Scale and offsets are fitted to the hot dog plate.
 				lowerHalfBun.transform.localScale =  new Vector3(0.6685929f, 0.8772302f, 0.8772302f);
 				lowerHalfBun.transform.position = new Vector3(hotdogPlate.transform.position.x + 0.02f, hotdogPlate.transform.position.y + 0.2f, hotdogPlate.transform.position.z-0.01f);
@@ -2076,7 +2075,7 @@ public class TheIngredientController : MonoBehaviour {
 				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0));
 				kebabMeatPieceStove.transform.parent = currentStove.transform;
 				kebabMeatPieceStove.GetComponent<BoxCollider>().enabled = false;
-				kebabMeatPieceStove.name = gameObject.name.Substring(0, gameObject.name.Length);
+				kebabMeatPieceStove.name = gameObject.name;
 				// Scale and offsets are fitted to the kebab stove.
 				kebabMeatPieceStove.transform.localScale =  new Vector3(0.5105878f, 1f, 0.5605878f);
 				kebabMeatPieceStove.transform.position = new Vector3(currentStove.transform.position.x-0.16f, currentStove.transform.position.y + 0.07f, currentStove.transform.position.z);
@@ -2099,7 +2098,7 @@ public class TheIngredientController : MonoBehaviour {
 				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(90,180,0));
 				kebabMeatPieceStove.transform.parent = sausageStove.transform;
 				kebabMeatPieceStove.GetComponent<BoxCollider>().enabled = false;
-				kebabMeatPieceStove.name = gameObject.name.Substring(0, gameObject.name.Length);
+				kebabMeatPieceStove.name = gameObject.name;
 				kebabMeatPieceStove.transform.localScale =  new Vector3(0.61071634f, 1f, 0.507654f);
 				kebabMeatPieceStove.transform.position = new Vector3(sausageStove.transform.position.x+0.23f, sausageStove.transform.position.y + 0.051f, sausageStove.transform.position.z);
 				// Set before the rescan, for the same reason as on the kebab stove.
@@ -2132,7 +2131,7 @@ public class TheIngredientController : MonoBehaviour {
 				GameObject kebabMeatPieceStove = Instantiate(productFromThisIngredient, transform.position + new Vector3(0, 0, -1), Quaternion.Euler(0,0,6.535f));
 				kebabMeatPieceStove.transform.parent = currentFryer.transform;
 				kebabMeatPieceStove.GetComponent<BoxCollider>().enabled = false;
-				kebabMeatPieceStove.name = gameObject.name.Substring(0, gameObject.name.Length);
+				kebabMeatPieceStove.name = gameObject.name;
 				kebabMeatPieceStove.transform.localScale =  new Vector3(0.525f, 0.525f, 1f);
 				kebabMeatPieceStove.transform.position = new Vector3(currentFryer.transform.position.x+0.12f, currentFryer.transform.position.y + 0.193f, currentFryer.transform.position.z);
 				// Set before FreeDonutFryer, so the next donut goes to another fryer or is blocked

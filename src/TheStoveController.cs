@@ -192,8 +192,7 @@ public class TheStoveController : MonoBehaviour {
 			getDao.transform.parent = currentKekab_SausageFreePlate.transform;
 			// The collider is turned off so later taps hit the tray, not the copied item.
 			getDao.GetComponent<BoxCollider>().enabled = false;
-			// Substring over the full length keeps the whole name.
-			getDao.name = gameObject.transform.GetChild (0).gameObject.name.Substring (0, gameObject.transform.GetChild (0).gameObject.name.Length);
+			getDao.name = gameObject.transform.GetChild (0).gameObject.name;
 			getDao.GetComponent<TheProductController> ().needProcess = false;
 			getDao.GetComponent<SpriteRenderer> ().sortingOrder = 2;
 			getDao.transform.localScale = new Vector3 (0.4401992f, 0.4401992f, 1f);
