@@ -331,27 +331,27 @@ public class JuicerMachineController : MonoBehaviour
                 allJuiceGlass[i].GetComponent<SpriteRenderer>().enabled = false;
 
                 //Spawn
-                GameObject gobl = Instantiate(readyShake, allJuiceGlass[i].transform.position,
+                GameObject shake = Instantiate(readyShake, allJuiceGlass[i].transform.position,
                                         Quaternion.Euler(0f, 0f, 0f));
 
                 //Change Sprit (After-Shake)
-                gobl.GetComponent<SpriteRenderer>().sprite = readyShake.GetComponent<TheProductController>().donutProductStages[0];
+                shake.GetComponent<SpriteRenderer>().sprite = readyShake.GetComponent<TheProductController>().donutProductStages[0];
 
                 //This Product Parent
-                gobl.transform.parent = allJuiceGlass[i].transform;
+                shake.transform.parent = allJuiceGlass[i].transform;
 
                 //Change Scale
-                gobl.transform.localScale = new Vector3(1f, 1f, 1f);
+                shake.transform.localScale = new Vector3(1f, 1f, 1f);
 
                 //Disable Collider
-                gobl.GetComponent<BoxCollider>().enabled = false;
+                shake.GetComponent<BoxCollider>().enabled = false;
 
 
 
 
                 //-Product
                 //Save Product ID
-                gobl.GetComponent<TheProductController>().productID = 15;   //No Additional
+                shake.GetComponent<TheProductController>().productID = 15;   //No Additional
 
 
                 //-Shake

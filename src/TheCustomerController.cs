@@ -2226,7 +2226,7 @@ public class TheCustomerController : MonoBehaviour
 
                 // Burger products 0 and 2 show stage 1 in the order bubble. Every other product
                 // shows its last stage.
-                int lastMaterattIndex = productImage.GetComponent<TheProductController>().productStages.Length - 1;
+                int lastStageIndex = productImage.GetComponent<TheProductController>().productStages.Length - 1;
                 if (customerOrders[i] == 0)
                 {
                     lastMaterial = productImage.GetComponent<TheProductController>().productStages[1];
@@ -2237,7 +2237,7 @@ public class TheCustomerController : MonoBehaviour
                 }
                 else
                 {
-                    lastMaterial = productImage.GetComponent<TheProductController>().productStages[lastMaterattIndex];
+                    lastMaterial = productImage.GetComponent<TheProductController>().productStages[lastStageIndex];
                 }
                 productImage.GetComponent<Renderer>().material = lastMaterial;
 

@@ -101,11 +101,11 @@ public class TheDrinkController : MonoBehaviour {
 			tempFlag = true;
 		}
         coke.transform.position = Vector2.MoveTowards(coke.transform.position, curCustomer.transform.position, 20 * Time.deltaTime);
-		Vector2 temp = new Vector2(coke.transform.position.x, coke.transform.position.y);  
-		Vector2 temp2 = new Vector2(curCustomer.transform.position.x, curCustomer.transform.position.y);
+		Vector2 cokePos = new Vector2(coke.transform.position.x, coke.transform.position.y);  
+		Vector2 customerPos = new Vector2(curCustomer.transform.position.x, curCustomer.transform.position.y);
 		// MoveTowards lands exactly on the target once it is within one step, so this exact
 		// comparison is reached.
-		if(temp == temp2){
+		if(cokePos == customerPos){
 			isCustomer = false;
 			tempFlag = false;
 			GoalScore();

@@ -49,11 +49,11 @@ public class TheGlassController : MonoBehaviour {
 
 		if(Physics.Raycast(ray,out hitInfo) && !TheMainUISystem.isPause)
 		{
-			GameObject gorus = hitInfo.transform.gameObject; 
+			GameObject touchedObject = hitInfo.transform.gameObject; 
 
-			if (gorus.tag == "Coffee" || gorus.tag == "Juice")
+			if (touchedObject.tag == "Coffee" || touchedObject.tag == "Juice")
 			{
-				if (gorus.name == gameObject.name) {
+				if (touchedObject.name == gameObject.name) {
 					if (PlayerPrefs.GetString ("GameTutorial") != "Done" || PlayerPrefs.GetString ("GameTutorial_K") == "Active" || PlayerPrefs.GetString ("GameTutorial_C") == "Active" || PlayerPrefs.GetString ("GameTutorial_T") == "Active") {
 						// During any active tutorial, taps are ignored unless the tutorial click
 						// counter is exactly 6.

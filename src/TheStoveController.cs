@@ -188,15 +188,15 @@ public class TheStoveController : MonoBehaviour {
 		else if (SceneManager.GetActiveScene ().name == "DonutGame" && currentKekab_SausageFreePlate != null && !currentKekab_SausageFreePlate.GetComponent<ThePlateController>().isKekabFull && !currentKekab_SausageFreePlate.GetComponent<ThePlateController>().isBunFull) {
 			gameController.GetComponent<TheGameController>().DonutGameTutorial03();
 
-			GameObject getDao = Instantiate (gameObject.transform.GetChild (0).gameObject, transform.position + new Vector3 (0, 0f, -1f), Quaternion.Euler (0, 0, 0));
-			getDao.transform.parent = currentKekab_SausageFreePlate.transform;
+			GameObject donut = Instantiate (gameObject.transform.GetChild (0).gameObject, transform.position + new Vector3 (0, 0f, -1f), Quaternion.Euler (0, 0, 0));
+			donut.transform.parent = currentKekab_SausageFreePlate.transform;
 			// The collider is turned off so later taps hit the tray, not the copied item.
-			getDao.GetComponent<BoxCollider>().enabled = false;
-			getDao.name = gameObject.transform.GetChild (0).gameObject.name;
-			getDao.GetComponent<TheProductController> ().needProcess = false;
-			getDao.GetComponent<SpriteRenderer> ().sortingOrder = 2;
-			getDao.transform.localScale = new Vector3 (0.4401992f, 0.4401992f, 1f);
-			getDao.transform.position = new Vector3 (currentKekab_SausageFreePlate.transform.position.x, currentKekab_SausageFreePlate.transform.position.y + 0.203f, currentKekab_SausageFreePlate.transform.position.z);
+			donut.GetComponent<BoxCollider>().enabled = false;
+			donut.name = gameObject.transform.GetChild (0).gameObject.name;
+			donut.GetComponent<TheProductController> ().needProcess = false;
+			donut.GetComponent<SpriteRenderer> ().sortingOrder = 2;
+			donut.transform.localScale = new Vector3 (0.4401992f, 0.4401992f, 1f);
+			donut.transform.position = new Vector3 (currentKekab_SausageFreePlate.transform.position.x, currentKekab_SausageFreePlate.transform.position.y + 0.203f, currentKekab_SausageFreePlate.transform.position.z);
 			currentKekab_SausageFreePlate.GetComponent<ThePlateController> ().isBunFull = true;
 			currentKekab_SausageFreePlate.GetComponent<ThePlateController>().DisableTrash = false;
 			gameSoundController.GetComponent<GameSoundController> ().BunFillingSound ();
