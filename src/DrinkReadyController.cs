@@ -149,7 +149,7 @@ public class DrinkReadyController : MonoBehaviour
     }
 
     //Bool To Avoid Multiple Instance
-     bool tempFlag;
+     bool isTargetCaptured;
      GameObject coke; //Item Which Was Get The Value As Object From Ray Cast
      GameObject curCustomer;   // The Customer Which Was Get The Value As Object From Ray Cast
 
@@ -159,12 +159,12 @@ public class DrinkReadyController : MonoBehaviour
     /// </summary>
     void AnimateProduct()
     {
-        if (!tempFlag)
+        if (!isTargetCaptured)
         {
             //Get Targeted Object
             coke = transform.GetChild(0).gameObject;
             curCustomer = correctCustomer;
-            tempFlag = true;
+            isTargetCaptured = true;
         }
         
         //Move Product
@@ -180,7 +180,7 @@ public class DrinkReadyController : MonoBehaviour
             // Clearing both flags first lets the next delivery capture a fresh drink and customer.
             isCustomer = false;
 
-            tempFlag = false;
+            isTargetCaptured = false;
 
             // The customer is told about the order before productID is reset to 0, since
             // CorrectOrder needs the real ID.

@@ -157,21 +157,21 @@ public class ShakeController : MonoBehaviour
     }
 
     //Bool To Avoid Multiple Instance
-     bool tempFlag;
+     bool isTargetCaptured;
      GameObject coke; //Item Which Was Get The Value As Object From Ray Cast
      GameObject curCustomer;   // The Customer Which Was Get The Value As Object From Ray Cast
      int shakeValue;           // The Value Of The Shake On Its Way
 
     void AnimateProduct()
     {
-        if (!tempFlag)
+        if (!isTargetCaptured)
         {
             //Get Targeted Object
             coke = transform.GetChild(0).gameObject;
             // The target is fixed on the first frame so later deliveries cannot redirect this
             // shake.
             curCustomer = correctCustomer;
-            tempFlag = true;
+            isTargetCaptured = true;
         }
 
         //Move Product
@@ -187,7 +187,7 @@ public class ShakeController : MonoBehaviour
         {
             isCustomer = false;
 
-            tempFlag = false;
+            isTargetCaptured = false;
 
             // The shake is paid its own value; what a refill added meanwhile stays for the next.
             int refillValue = productValue;

@@ -127,11 +127,11 @@ public class TheCustomerController : MonoBehaviour
     GameObject coinDefaultSize;
     GameObject targetSize;
 
-    bool tempcheck;
-    bool check2;
-    bool tempBool;
+    bool isCoinZoomStarted;
+    bool isCoinZoomed;
+    bool isOrderDone;
 
-    bool boolFlag;
+    bool isOrdered;
     bool leaveBool;
 
 
@@ -2459,7 +2459,7 @@ public class TheCustomerController : MonoBehaviour
 
         // tempTotalOrders counts separately from totalOrders, which GetOneProduct decrements.
         tempTotalOrders--;
-        bool alreadytrue = false;
+        bool alreadyFound = false;
 
         if (TheLevelManager._mainGoals_ID == 3)
         {
@@ -2508,7 +2508,7 @@ public class TheCustomerController : MonoBehaviour
             // each served dish.
             foreach (Transform child in transform.GetChild(0).transform)
             {
-                if ((child.tag == "Product") && (!alreadytrue) && (id == child.GetComponent<TheProductController>().productID))
+                if ((child.tag == "Product") && (!alreadyFound) && (id == child.GetComponent<TheProductController>().productID))
                 {
                     // IDs of 54 and above are searched only in the drink slots 33 to 35. Lower IDs
                     // are searched in the unlocked range.
@@ -2516,10 +2516,10 @@ public class TheCustomerController : MonoBehaviour
                     {
                         for (int y = 33; y < 36; y++)
                         {
-                            if (availableProducts[y].GetComponent<TheProductController>().productID == id && !alreadytrue)
+                            if (availableProducts[y].GetComponent<TheProductController>().productID == id && !alreadyFound)
                             {
                                 Destroy(child.gameObject);
-                                alreadytrue = true;
+                                alreadyFound = true;
                                 break;
                             }
                         }
@@ -2528,10 +2528,10 @@ public class TheCustomerController : MonoBehaviour
                     {
                         for (int x = 0; x < unlockedProductLength; x++)
                         {
-                            if (availableProducts[x].GetComponent<TheProductController>().productID == id && !alreadytrue)
+                            if (availableProducts[x].GetComponent<TheProductController>().productID == id && !alreadyFound)
                             {
                                 Destroy(child.gameObject);
-                                alreadytrue = true;
+                                alreadyFound = true;
                                 break;
                             }
                         }
@@ -2545,12 +2545,12 @@ public class TheCustomerController : MonoBehaviour
 
     void AnimateCoin()
     {
-        // zoomZoom guards itself with tempcheck, so calling it every frame starts the zoom only
-        // once.
-        StartCoroutine(zoomZoom(coinImg));
+        // ZoomCoin guards itself with isCoinZoomStarted, so calling it every frame starts the
+        // zoom only once.
+        StartCoroutine(ZoomCoin(coinImg));
 
 
-        if (check2)
+        if (isCoinZoomed)
         {
             // The image moves 8 units per second. MoveTowards lands exactly on the target, which
             // lets the equality test below become true.
@@ -2574,13 +2574,13 @@ public class TheCustomerController : MonoBehaviour
 
     /// <summary>
     /// Scales the object up to 2.7 times its size and back. Each half takes about 1/3 s at the rate
-    /// of 3 per second, and afterwards check2 releases the fly-to-score movement.
+    /// of 3 per second, and afterwards isCoinZoomed releases the fly-to-score movement.
     /// </summary>
-    IEnumerator zoomZoom(GameObject _obj)
+    IEnumerator ZoomCoin(GameObject _obj)
     {
-        if (!tempcheck)
+        if (!isCoinZoomStarted)
         {
-            tempcheck = true;
+            isCoinZoomStarted = true;
             Vector3 startingScale = _obj.transform.localScale;
             Vector3 destinationScale = startingScale * 2.7f;
 
@@ -2603,10 +2603,10 @@ public class TheCustomerController : MonoBehaviour
                     yield return 0;
                 }
 
-                check2 = true;
+                isCoinZoomed = true;
 
             }
-            tempcheck = true;
+            isCoinZoomStarted = true;
         }
     }
 
@@ -2619,22 +2619,22 @@ public class TheCustomerController : MonoBehaviour
     {
         totalOrders--;
 
-        bool alreadytrue = false;
+        bool alreadyFound = false;
 
         foreach (Transform child in transform.GetChild(0).transform)
         {
-            if (child.tag == "Product" && !alreadytrue && id == child.GetComponent<TheProductController>().productID && !alreadytrue)
+            if (child.tag == "Product" && !alreadyFound && id == child.GetComponent<TheProductController>().productID && !alreadyFound)
             {
                 if (id >= 54)
                 {
                     for (int y = 33; y < 36; y++)
                     {
-                        if (availableProducts[y].GetComponent<TheProductController>().productID == id && !alreadytrue)
+                        if (availableProducts[y].GetComponent<TheProductController>().productID == id && !alreadyFound)
                         {
                             // List.Remove deletes the first element whose value equals y, which is
                             // a product slot index, not a list position.
                             customerOrders.Remove(y);
-                            alreadytrue = true;
+                            alreadyFound = true;
                             break;
                         }
                     }
@@ -2643,10 +2643,10 @@ public class TheCustomerController : MonoBehaviour
                 {
                     for (int x = 0; x < unlockedProductLength; x++)
                     {
-                        if (availableProducts[x].GetComponent<TheProductController>().productID == id && !alreadytrue)
+                        if (availableProducts[x].GetComponent<TheProductController>().productID == id && !alreadyFound)
                         {
                             customerOrders.Remove(x);
-                            alreadytrue = true;
+                            alreadyFound = true;
                             break;
                         }
                     }
@@ -2656,14 +2656,14 @@ public class TheCustomerController : MonoBehaviour
 
         if (totalOrders <= 0)
         {
-            tempBool = true;
+            isOrderDone = true;
         }
         else
         {
-            tempBool = false;
+            isOrderDone = false;
         }
 
-        return tempBool;
+        return isOrderDone;
     }
 
     /// <summary>
@@ -2675,16 +2675,16 @@ public class TheCustomerController : MonoBehaviour
         {
             if (id == availableProducts[customerOrders[i]].GetComponent<TheProductController>().productID)
             {
-                boolFlag = true;
+                isOrdered = true;
                 break;
             }
             else
             {
-                boolFlag = false;
+                isOrdered = false;
             }
         }
 
-        return boolFlag;
+        return isOrdered;
     }
 
 

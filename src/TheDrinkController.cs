@@ -17,7 +17,7 @@ public class TheDrinkController : MonoBehaviour {
 	float _cokeTiming;
 	GameObject coke;
 	GameObject curCustomer;
-	bool tempFlag;
+	bool isTargetCaptured;
 	float coinPercent;
 
 	void Awake () {
@@ -93,12 +93,12 @@ public class TheDrinkController : MonoBehaviour {
 	}
 
 	void AnimateProduct () {
-		if(!tempFlag){
-			// The drink and customer are cached once per delivery; tempFlag is cleared on arrival
-			// so the next delivery reads them again.
+		if(!isTargetCaptured){
+			// The drink and customer are cached once per delivery; isTargetCaptured is cleared on
+			// arrival so the next delivery reads them again.
 			coke = glassController.GetComponent<TheGlassController>().prod;
 			curCustomer = glassController.GetComponent<TheGlassController>().correctCustomer;
-			tempFlag = true;
+			isTargetCaptured = true;
 		}
         coke.transform.position = Vector2.MoveTowards(coke.transform.position, curCustomer.transform.position, 20 * Time.deltaTime);
 		Vector2 cokePos = new Vector2(coke.transform.position.x, coke.transform.position.y);  
@@ -107,7 +107,7 @@ public class TheDrinkController : MonoBehaviour {
 		// comparison is reached.
 		if(cokePos == customerPos){
 			isCustomer = false;
-			tempFlag = false;
+			isTargetCaptured = false;
 			GoalScore();
 			curCustomer.GetComponent<TheCustomerController>().CorrectOrder(transform.GetChild(0).GetComponent<TheProductController>().productID);
 			gameSoundController.GetComponent<GameSoundController>().ProductDeliverySound();

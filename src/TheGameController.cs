@@ -93,8 +93,8 @@ public class TheGameController : MonoBehaviour
     private bool tempcoin;
     public GameObject[] tutHighlighting;
     public int tutTemp;
-    private bool tempCheck, tempcheck;
-    private static bool tempercheck;
+    private bool isProductPulsing, isIngredientPulsing;
+    private static bool isPanPulsing;
     public ParticleSystem loliParticles;
 
     private bool isCustomerOnSeat;
@@ -2209,9 +2209,9 @@ public class TheGameController : MonoBehaviour
     {
         // The flag blocks overlapping pulses. A second call while one is running returns at once,
         // so repeated taps cannot stack the 1.1x factor on an already enlarged scale.
-        if (tempCheck == false)
+        if (isProductPulsing == false)
         {
-            tempCheck = true;
+            isProductPulsing = true;
             Vector3 startingScale = _obj.transform.localScale;
 
             // Grows x and z by 10 percent and leaves y alone. Example: a scale of (1, 1, 1) goes
@@ -2248,7 +2248,7 @@ public class TheGameController : MonoBehaviour
             }
             // Restoring the exact starting scale removes any rounding left by the easing.
             _obj.transform.localScale = startingScale;
-            tempCheck = false;
+            isProductPulsing = false;
         }
     }
 
@@ -2256,9 +2256,9 @@ public class TheGameController : MonoBehaviour
     {
         // Uses its own flag, so one ingredient pulse and one product pulse can run at the same
         // time. A second ingredient pulse cannot. This variant scales x and y and leaves z alone.
-        if (tempcheck == false)
+        if (isIngredientPulsing == false)
         {
-            tempcheck = true;
+            isIngredientPulsing = true;
             Vector3 startingScale = _obj.transform.localScale;
 
             Vector3 destinationScale = startingScale * 1.1f;
@@ -2289,17 +2289,17 @@ public class TheGameController : MonoBehaviour
                 }
             }
 
-            tempcheck = false;
+            isIngredientPulsing = false;
         }
     }
 
     public IEnumerator animatePan(GameObject _obj)
     {
-        // tempercheck is static, so only one pan pulse can run at a time across all instances of
+        // isPanPulsing is static, so only one pan pulse can run at a time across all instances of
         // this controller.
-        if (tempercheck == false)
+        if (isPanPulsing == false)
         {
-            tempercheck = true;
+            isPanPulsing = true;
             Vector3 startingScale = _obj.transform.localScale;
 
             Vector3 destinationScale = startingScale * 1.1f;
@@ -2330,7 +2330,7 @@ public class TheGameController : MonoBehaviour
                 }
             }
 
-            tempercheck = false;
+            isPanPulsing = false;
 
         }
     }
