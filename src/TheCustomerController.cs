@@ -85,8 +85,6 @@ public class TheCustomerController : MonoBehaviour
 
     bool waitingBarFlag;
 
-    int customerNeed;
-
     public List<int> customerOrders;
 
     public int totalOrders;
@@ -122,10 +120,7 @@ public class TheCustomerController : MonoBehaviour
 
     Vector3[] orderPosition;
     float timeVariance;
-    bool sadBool, angryBool, idleBool;
-
-    GameObject coinDefaultSize;
-    GameObject targetSize;
+    bool sadBool, angryBool;
 
     bool isCoinZoomStarted;
     bool isCoinZoomed;

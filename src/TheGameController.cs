@@ -89,8 +89,6 @@ public class TheGameController : MonoBehaviour
     public GameObject tutPanel;
     public GameObject tutGuider;
     public TextMesh TutText;
-    int carNum;
-    private bool tempcoin;
     public GameObject[] tutHighlighting;
     public int tutTemp;
     private bool isProductPulsing, isIngredientPulsing;

@@ -28,7 +28,6 @@ public class TheProductController : MonoBehaviour
 	private float processTime;
 	public float _Piz_processingTiming;
 	public float _Piz_burningTiming;
-	private float Piz_processTime;
 	void Awake()
 	{
 		gameController = GameObject.FindGameObjectWithTag ("GameController");
