@@ -2021,8 +2021,8 @@ public class TheCustomerController : MonoBehaviour
             if ((TheLevelManager._mainGoals_ID == 3) && (TheLevelManager._levelCondition_ID == 2) && (TheLevelManager.targetDishes > TheLevelManager._targetCustomers))
             {
                 // Extra dishes the level needs beyond one per customer. For example, with 12
-                // target dishes and 8 target customers this gives 4, and line 1957 turns it into 8
-                // - 4 = 4.
+                // target dishes and 8 target customers this gives 4, and the second assignment turns
+                // it into 8 - 4 = 4.
                 float temp = TheLevelManager.targetDishes - TheLevelManager._targetCustomers;
                 // This is how many single-dish customers are allowed. In the 12/8 example, 4
                 // singles plus 4 doubles give exactly 12 dishes.

@@ -349,7 +349,8 @@ public class TheIngredientController : MonoBehaviour {
 				StartCoroutine(gameController.GetComponent<TheGameController>().animateProduct(lowerHalfBun));
 				// Adds the price read in managePlayerTouch to this plate's order value.
 				servePlate.GetComponent<ThePlateController>().ProductValue(_coinValue);
-				// Must be set before line 245, which would otherwise pick this same plate again.
+				// Must be set before FreeBurgerPlate below, which would otherwise pick this same
+				// plate again.
 				servePlate.GetComponent<ThePlateController>().isBunFull = true;
 				gameSoundController.GetComponent<GameSoundController>().PlatePlacementSound();
 				// Advances servePlate to the next plate without a bun, or leaves it here when none
@@ -2080,8 +2081,8 @@ public class TheIngredientController : MonoBehaviour {
 				kebabMeatPieceStove.transform.localScale =  new Vector3(0.5105878f, 1f, 0.5605878f);
 				kebabMeatPieceStove.transform.position = new Vector3(currentStove.transform.position.x-0.16f, currentStove.transform.position.y + 0.07f, currentStove.transform.position.z);
 				// Must be set before FreeKebabStove, so the rescan moves currentStove to another
-				// stove. With none free, it stays on this full one and line 1814 blocks the next
-				// tap.
+				// stove. With none free, it stays on this full one and the isStoveFull check above
+				// blocks the next tap.
 				currentStove.GetComponent<TheStoveController>().isStoveFull = true;
 				FreeKebabStove();
 			}
