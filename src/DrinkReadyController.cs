@@ -126,7 +126,7 @@ public class DrinkReadyController : MonoBehaviour
                         if (correctCustomer.GetComponent<TheCustomerController>().GetOneProduct(productID))
                         {
                             //Make Customer Move
-                            correctCustomer.GetComponent<TheCustomerController>().gameObject.tag = "Peoples";
+                            correctCustomer.tag = "Peoples";
 
                             //Customer Is Get Product
                             correctCustomer.GetComponent<TheCustomerController>().isCustomerGetProduct = true;

@@ -140,7 +140,7 @@ public class ShakeController : MonoBehaviour
                                                                   .GetComponent<TheProductController>().productID))
                         {
                             //Make Customer Move
-                            correctCustomer.GetComponent<TheCustomerController>().gameObject.tag = "Peoples";
+                            correctCustomer.tag = "Peoples";
 
                             //Customer Is Get Product
                             correctCustomer.GetComponent<TheCustomerController>().isCustomerGetProduct = true;

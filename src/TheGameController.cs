@@ -2181,14 +2181,12 @@ public class TheGameController : MonoBehaviour
             {
                 if (requiredCustomer.Count <= 1)
                 {
-                    lowest = o.GetComponent<TheCustomerController>().gameObject;
-                    lowest.name = o.GetComponent<TheCustomerController>().gameObject.name;
+                    lowest = o;
                 }
                 else if (o.GetComponent<TheCustomerController>().currentcustomerWaitingTime < min)
                 {
                     min = o.GetComponent<TheCustomerController>().currentcustomerWaitingTime;
-                    lowest = o.GetComponent<TheCustomerController>().gameObject;
-                    lowest.name = o.GetComponent<TheCustomerController>().gameObject.name;
+                    lowest = o;
                     // A zero or negative time puts min back to 100, so any later eligible customer
                     // with a time under 100 replaces this one.
                     if (min <= 0)

@@ -101,9 +101,9 @@ public class TheGlassController : MonoBehaviour {
 						// The glass spawns one unit toward the camera's side of the machine (z
 						// minus 1) so it is not hidden inside the machine's mesh.
 						prod = Instantiate(currentGlass.GetComponent<TheDrinkController>().readyProduct , transform.position+new Vector3(0,0,-1) , Quaternion.Euler(90 , 180 , 0));
-						prod.transform.parent = currentGlass.GetComponent<TheDrinkController> ().gameObject.transform;
+						prod.transform.parent = currentGlass.transform;
 						prod.GetComponent<BoxCollider> ().enabled = false;
-						currentGlass.GetComponent<TheDrinkController> ().GetComponent<Renderer> ().material = currentGlass.GetComponent<TheDrinkController> ().coffeeMaterials[0];
+						currentGlass.GetComponent<Renderer> ().material = currentGlass.GetComponent<TheDrinkController> ().coffeeMaterials[0];
 						currentGlass.GetComponent<TheDrinkController> ().coffeeReady = false; 
 						// The glass is reset to its empty material and marked not ready before the
 						// refill coroutine starts, so a second tap cannot hand out the same glass
@@ -118,7 +118,7 @@ public class TheGlassController : MonoBehaviour {
 						// Only when GetOneProduct accepts order 5 is the customer retagged
 						// "Peoples", which drops them from later Customer tag searches.
 						if (correctCustomer.GetComponent<TheCustomerController> ().GetOneProduct (5)) {
-							correctCustomer.GetComponent<TheCustomerController> ().gameObject.tag = "Peoples";
+							correctCustomer.tag = "Peoples";
 							correctCustomer.GetComponent<TheCustomerController> ().isCustomerGetProduct = true;
 							StartCoroutine (gameController.GetComponent<TheGameController> ().GameTutorial06 ());
 						}

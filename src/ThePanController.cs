@@ -238,7 +238,7 @@ public class ThePanController : MonoBehaviour
 						{
 							// Retagging removes the customer from later "Customer" searches, so
 							// they cannot be matched again.
-							correctCustomer.GetComponent<TheCustomerController>().gameObject.tag = "Peoples";
+							correctCustomer.tag = "Peoples";
 							correctCustomer.GetComponent<TheCustomerController>().isCustomerGetProduct = true; 
 						}
 						gameSoundController.GetComponent<GameSoundController>().ProductDeliverySound();
@@ -285,7 +285,7 @@ public class ThePanController : MonoBehaviour
 				rawPizza.transform.position = new Vector3(currentOven.transform.position.x - 0.28f, currentOven.transform.position.y + 0.05f, currentOven.transform.position.z);
 				rawPizza.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
 				currentOven.GetComponent<TheStoveController>().isStoveFull = true;
-				StartCoroutine(currentOven.GetComponent<TheStoveController>().transform.GetChild(0).GetComponent<TheProductController>().BakeRawPizza());
+				StartCoroutine(currentOven.transform.GetChild(0).GetComponent<TheProductController>().BakeRawPizza());
 				currentOven.GetComponent<TheStoveController>().FullProductValue(productValue);
 				// The value is handed to the oven before it is reset, so the pan's next pizza
 				// starts its total from 0.

@@ -250,7 +250,7 @@ public class ThePlateController : MonoBehaviour
 						{
 							// Retagging stops this customer being found in later "Customer"
 							// searches.
-							correctCustomer.GetComponent<TheCustomerController>().gameObject.tag = "Peoples";
+							correctCustomer.tag = "Peoples";
 							correctCustomer.GetComponent<TheCustomerController>().isCustomerGetProduct = true;
 						}
 						gameSoundController.GetComponent<GameSoundController>().ProductDeliverySound();

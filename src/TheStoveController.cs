@@ -170,10 +170,10 @@ public class TheStoveController : MonoBehaviour {
 			StartCoroutine(gameController.GetComponent<TheGameController>().GameTutorial04());
 
 			// Yeşil veya kırmızı köfte ekleme
-			if (currentKekab_SausageFreePlate.GetComponent<ThePlateController>().transform.childCount > 1) {
-				getMeat = currentKekab_SausageFreePlate.GetComponent<ThePlateController> ().transform.GetChild (1);
+			if (currentKekab_SausageFreePlate.transform.childCount > 1) {
+				getMeat = currentKekab_SausageFreePlate.transform.GetChild (1);
 			} else {
-				getMeat = currentKekab_SausageFreePlate.GetComponent<ThePlateController> ().transform.GetChild (0);
+				getMeat = currentKekab_SausageFreePlate.transform.GetChild (0);
 			}
 			Material getKekab = currentKekab_SausageFreePlate.transform.GetChild(0).GetComponent<TheProductController>().productStages[1];
 			getMeat.GetComponent<Renderer> ().material = getKekab;
@@ -201,7 +201,7 @@ public class TheStoveController : MonoBehaviour {
 			currentKekab_SausageFreePlate.GetComponent<ThePlateController>().DisableTrash = false;
 			gameSoundController.GetComponent<GameSoundController> ().BunFillingSound ();
 
-			getMeat = currentKekab_SausageFreePlate.GetComponent<ThePlateController> ().transform.GetChild (0);
+			getMeat = currentKekab_SausageFreePlate.transform.GetChild (0);
 			StartCoroutine (gameController.GetComponent<TheGameController> ().animateProduct (getMeat.gameObject));
 			DestroyStove ();
 			currentKekab_SausageFreePlate.GetComponent<ThePlateController> ().ProductValue (transform.GetChild (0).GetComponent<TheProductController> ().coinValue);
@@ -421,7 +421,7 @@ public class TheStoveController : MonoBehaviour {
 						if (correctCustomer.GetComponent<TheCustomerController> ().GetOneProduct (transform.GetChild (0).GetComponent<TheProductController> ().productID)) {
 							// The retag drops the customer out of the "Customer" search once the
 							// order is complete.
-							correctCustomer.GetComponent<TheCustomerController> ().gameObject.tag = "Peoples";
+							correctCustomer.tag = "Peoples";
 							correctCustomer.GetComponent<TheCustomerController> ().isCustomerGetProduct = true;
 						}
 
